@@ -1,0 +1,13 @@
+namespace CalleLix
+{
+    /// <summary>
+    /// None is value 0, so an unset field reads as None.
+    /// </summary>
+    internal enum ChangeCartState
+    {
+        None,
+        Changing,
+        WaitingForCartMaintenance,
+        Canceled
+    }
+}

@@ -1,0 +1,7 @@
+namespace CalleLix
+{
+    /// <summary>
+    /// Handlers get no arguments, so a close cannot carry a reason.
+    /// </summary>
+    public delegate void CloseApplication();
+}
