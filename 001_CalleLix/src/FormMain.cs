@@ -16,33 +16,6 @@ using CalleLix.Controls;
 
 namespace CalleLix
 {
-    //
-    // Summary:
-    //     Cancel Jobs State
-    public enum CancelJobsState
-    {
-        // Summary:
-        //     None
-        None,
-        LabelsBeingCanceled,
-        CanceledWaitingForEmptyQueue
-    }
-
-    /// <summary>
-    /// Cartridge change flow: None, then Changing after the user accepts the prompt or Canceled
-    /// after refusing. CartridgeChangeComplete moves Changing to WaitingForCartMaintenance. Any
-    /// state other than None returns to None once CartridgeOut is no longer reported.
-    /// </summary>
-    public enum ChangeCartState
-    {
-        None,
-        Canceled,
-        Changing,
-        MaintenanceIdle,
-        MaintenanceWiping,
-        WaitingForCartMaintenance
-    }
-
     public partial class FormMain : Form
     {
         private LXX000 _lxX000;

@@ -5,8 +5,6 @@ using System.IO;
 using DevComponents.DotNetBar;
 using System.Windows.Forms;
 using CalleLix.Properties;
-using CalleLix.Tracing;
-using StringHandler;
 using Tracing;
 using Utils;
 

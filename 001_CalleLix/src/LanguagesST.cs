@@ -84,8 +84,9 @@ namespace CalleLix
             }
         }
         /// <summary>
-        /// Changes only the UI culture of the calling thread. CurrentCulture, which controls number
-        /// and date formatting, stays unchanged.
+        /// Changes the UI culture of the calling thread and the default for other threads, which
+        /// StringHandlerST reads. CurrentCulture, which controls number and date formatting, stays
+        /// unchanged.
         /// </summary>
         public void SetLanguage(Languages lang)
         {
@@ -125,6 +126,7 @@ namespace CalleLix
             {
                 Thread.CurrentThread.CurrentUICulture = _englishCulture;
             }
+            CultureInfo.DefaultThreadCurrentUICulture = Thread.CurrentThread.CurrentUICulture;
 
             // The enum value is stored as an integer, so reordering Languages changes what saved
             // settings mean. The setting is also saved during auto-detection, which overwrites any

@@ -3,6 +3,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Xml.Linq;
 using System.Text;
+using Utils;
 
 namespace SWFWUpdater
 {

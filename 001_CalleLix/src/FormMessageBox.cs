@@ -1,0 +1,48 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace CalleLix
+{
+    /// <summary>
+    /// Message box in the program's own strings. Each button closes the dialog with its
+    /// DialogResult. No window handle is made before ShowDialog, so it may be built on any thread.
+    /// </summary>
+    public class FormMessageBox : Form
+    {
+        private readonly FlowLayoutPanel _buttons = new FlowLayoutPanel();
+
+        public FormMessageBox(string message, string title, string button1Text, DialogResult button1Result)
+        {
+            Text = title;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            Padding = new Padding(12);
+
+            _buttons.Dock = DockStyle.Bottom;
+            _buttons.FlowDirection = FlowDirection.RightToLeft;
+            _buttons.AutoSize = true;
+            Controls.Add(_buttons);
+            Controls.Add(new Label { Text = message, Dock = DockStyle.Fill, AutoSize = true, MaximumSize = new Size(400, 0), Padding = new Padding(0, 0, 0, 12) });
+            AcceptButton = AddButton(button1Text, button1Result);
+        }
+
+        public FormMessageBox(string message, string title, string button1Text, DialogResult button1Result,
+            string button2Text, DialogResult button2Result)
+            : this(message, title, button1Text, button1Result)
+        {
+            CancelButton = AddButton(button2Text, button2Result);
+        }
+
+        private Button AddButton(string text, DialogResult result)
+        {
+            var button = new Button { Text = text, DialogResult = result, AutoSize = true };
+            _buttons.Controls.Add(button);
+            return button;
+        }
+    }
+}
