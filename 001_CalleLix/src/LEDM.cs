@@ -510,6 +510,11 @@ namespace CalleLix
             _swFwClient.PostCleanCommand("cleaningPage");
         }
 
+        public bool AlignPrinter()
+        {
+            return _swFwClient.PostCleanCommand("alignmentPage");
+        }
+
         public string PrinterStatus
         {
             get

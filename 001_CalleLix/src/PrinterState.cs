@@ -6,6 +6,11 @@ namespace CalleLix
     public enum PrinterState
     {
         Connected,
-        Offline
+        Offline,
+        /// <summary>
+        /// The printer answered. IDLE is the same value, so a check for either passes.
+        /// </summary>
+        Ready,
+        IDLE = Ready
     }
 }

@@ -9,6 +9,14 @@ namespace CalleLix
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct TorlafenStatus
     {
+        /// <summary>
+        /// Values of SystemStatus.
+        /// </summary>
+        public static class SystemStatuses
+        {
+            public const char NORMAL = '\0';
+        }
+
         public byte StartChar;
         public byte DataSize;
         /// <summary>

@@ -20,7 +20,7 @@ namespace SWFWUpdater
 
         public void SetupTraceSource(string sTraceIn, string sFileIn)
         {
-            trace = new TraceSource(sTraceIn);
+            trace = new TraceSource(sTraceIn, SourceLevels.All);
 
             // Create a listener that will write to a file.
             MyTraceListener listener = new MyTraceListener(sFileIn);
