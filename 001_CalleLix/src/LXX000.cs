@@ -153,6 +153,8 @@ namespace CalleLix
 
         public string HpFwVersion => Call(l => l.HpFwVersion);
         public string IP_Address => Call(l => l.IP_Address);
+        public string HpSerialNumber => Call(l => l.HpSerialNumber);
+        public string Timestamp => Call(l => l.Timestamp);
         public bool EthernetConnected => Call(l => l.AdapterConnected("Internal Wired 10/100/1000"));
         public Cartridge CartridgeStatus => Call(l => l.CartridgeStatus);
         public bool IsPrinting => Call(l => l.IsPrinting);
@@ -197,6 +199,8 @@ namespace CalleLix
         public bool CommandToPrinter(byte[] command) => Call(l => l.SendCommand(BitConverter.ToString(command).Replace("-", "")));
 
         public void Reset() => CommandToPrinter(ResetSystem);
+
+        public bool SendFile(string filename) => Call(l => l.SendFile(filename));
 
         /// <summary>
         /// One "name&lt;TAB&gt;Ready|Offline" line per listed printer; printers never polled are Offline.
