@@ -46,6 +46,7 @@ class Program
 
         // The header is written aside and then moved, so the caller never reads it half written.
         File.WriteAllText(args[3] + ".tmp", ok ? "HTTP/1.1 200 OK\r\n" : "HTTP/1.1 404 Not Found\r\n");
+        File.Delete(args[3]);
         File.Move(args[3] + ".tmp", args[3]);
         return ok ? 0 : 1;
     }
