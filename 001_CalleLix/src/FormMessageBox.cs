@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -19,15 +20,15 @@ namespace CalleLix
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Padding = new Padding(12);
 
             _buttons.Dock = DockStyle.Bottom;
             _buttons.FlowDirection = FlowDirection.RightToLeft;
-            _buttons.AutoSize = true;
+            _buttons.Height = 40;
             Controls.Add(_buttons);
-            Controls.Add(new Label { Text = message, Dock = DockStyle.Fill, AutoSize = true, MaximumSize = new Size(400, 0), Padding = new Padding(0, 0, 0, 12) });
+            var label = new Label { Text = message, Location = new Point(12, 12) };
+            label.Size = TextRenderer.MeasureText(message, label.Font, new Size(480, 0), TextFormatFlags.WordBreak) + new Size(8, 8);
+            Controls.Add(label);
+            ClientSize = new Size(Math.Max(label.Width + 24, 240), label.Height + 24 + _buttons.Height);
             AcceptButton = AddButton(button1Text, button1Result);
         }
 

@@ -20,13 +20,13 @@ public class SupportTests
     }
 
     [Fact]
-    public void StringsFollowTheChosenLanguageOnWorkerThreadsAndAreNeverNull()
+    public async Task StringsFollowTheChosenLanguageOnWorkerThreadsAndAreNeverNull()
     {
         StringHandlerST strings = StringHandlerST.Instance;
         _ = TestPrinters.Dir; // sets the strings' resource manager as FormMain does
         LanguagesST.Instance.SetLanguage(Languages.German);
 
-        string worker = Task.Run(() => strings.Get("OK")).Result;
+        string worker = await Task.Run(() => strings.Get("OK"));
 
         Assert.Equal("de-DE", CultureInfo.DefaultThreadCurrentUICulture.Name);
         Assert.Equal("OK", worker);
