@@ -252,6 +252,14 @@ namespace CalleLix
 
                 RunOnUIThread(delegate
                 {
+                    // No printer was Ready, so the first one is shown with the tabs disabled until
+                    // a status arrives.
+                    if (string.IsNullOrEmpty(_printerName))
+                    {
+                        _printerName = _printerList[0];
+                        EnableTabs(false);
+                    }
+
                     int i = 0;
                     foreach (var printer in _printerList)
                     {
@@ -271,14 +279,6 @@ namespace CalleLix
                     // printer entries are added. This runs only when at least one printer was
                     // found, so the label stays when the list is empty.
                     buttonXPrinterList.SubItems.RemoveAt(0);
-
-                    // No printer was Ready, so the first one is shown with the tabs disabled until
-                    // a status arrives.
-                    if (string.IsNullOrEmpty(_printerName))
-                    {
-                        _printerName = _printerList[0];
-                        EnableTabs(false);
-                    }
 
                     this.Text = _printerName;
                 });
