@@ -112,8 +112,8 @@ class Program
     }
 
     /// <summary>
-    /// Applies the setting frames to the TorlafenStatus record in the printer's config document.
-    /// Other frames change nothing.
+    /// Applies the setting and restore-defaults frames to the TorlafenStatus record in the
+    /// printer's config document. Other frames change nothing.
     /// </summary>
     static void ApplyCommand(string configFile, byte[] frame)
     {
@@ -135,6 +135,13 @@ class Program
             }
             record[31] = frame[5];          // PresentMode
             record[32] = frame[6];          // MediaType
+        }
+        else if (frame[2] == 0x15)
+        {
+            // Restore factory defaults: the distances CalleLix writes as initial factory values
+            // (8787, 18142, 16970, 950) and no user offsets.
+            new byte[] { 0x22, 0x53, 0x46, 0xDE, 0x42, 0x4A, 0x03, 0xB6 }.CopyTo(record, 34);
+            Array.Clear(record, 70, 4);
         }
         else
         {

@@ -425,7 +425,7 @@ namespace CalleLix.Controls
             if (m.Width < i.Width)
             {
                 float w = m.Width;
-                float h = (m.Height * w) / i.Width;
+                float h = (i.Height * w) / i.Width;
                 e.Graphics.DrawImage(i, 0, 0, w, h);
             }
             else
