@@ -159,7 +159,7 @@ namespace CalleLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("C:\\Windows\\System32\\spool\\drivers\\x64\\3\\ColorLabel.dll")]
+        [global::System.Configuration.DefaultSettingValueAttribute("ColorLabel.dll")]
         public string PrinterDriverDLL {
             get { return ((string)(this["PrinterDriverDLL"])); }
             set { this["PrinterDriverDLL"] = value; }
