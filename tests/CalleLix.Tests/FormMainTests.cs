@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CalleLix;
 using CalleLix.Properties;
 using DevComponents.DotNetBar;
 using Xunit;
+using static TestUi;
 
 /// <summary>
 /// The main window, not shown, driven through its own handlers against the printer stand-in.
@@ -21,26 +21,15 @@ public class FormMainTests : IDisposable
     private readonly LXX000 _printer = LXX000.Instance;
     private readonly Settings _settings = Settings.Default;
     private readonly string _dir = TestPrinters.Reset(TestPrinters.Online);
-    private readonly System.Windows.Forms.Timer _answerer = new System.Windows.Forms.Timer { Interval = 20 };
-    private readonly List<string> _shown = new List<string>();
+    private readonly MessageBoxAnswerer _answerer = new MessageBoxAnswerer();
     private readonly FormMain _main;
-    private DialogResult _answer = DialogResult.OK;
 
     public FormMainTests()
     {
         _settings.FirstLaunch = false;
         _settings.LastUpdateCheck = DateTime.Now;
         _main = new FormMain();
-        Set("_printerName", TestPrinters.Online);
-        _answerer.Tick += (s, e) =>
-        {
-            foreach (Form box in Application.OpenForms.OfType<FormMessageBox>().Where(b => b.Visible && b.DialogResult == DialogResult.None).ToList())
-            {
-                _shown.Add(box.Controls.OfType<Label>().First().Text);
-                box.DialogResult = _answer;
-            }
-        };
-        _answerer.Start();
+        Set(_main, "_printerName", TestPrinters.Online);
     }
 
     public void Dispose()
@@ -49,31 +38,18 @@ public class FormMainTests : IDisposable
         _main.Dispose();
     }
 
-    private T Get<T>(string field) =>
-        (T)typeof(FormMain).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_main);
-
-    private void Set(string field, object value) =>
-        typeof(FormMain).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_main, value);
-
-    private object Call(string method, params object[] args) =>
-        typeof(FormMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_main, args);
-
-    private void Click(string handler) => Call(handler, null, EventArgs.Empty);
-
     /// <summary>
     /// One polling pass: the worker's fetch, then the report on the UI thread.
     /// </summary>
     private void Poll()
     {
         _printer.GetState(TestPrinters.Online);
-        Call("UpdateUI", _printer);
+        Call(_main, "UpdateUI", _printer);
     }
 
-    private static string Text(string key) => StringHandlerST.Instance.Get(key);
+    private string Status => Get<LabelX>(_main, "labelXStatus").Text;
 
-    private string Status => Get<LabelX>("labelXStatus").Text;
-
-    private TabItem SelectedTab => Get<DevComponents.DotNetBar.TabControl>("tabControl1").SelectedTab;
+    private TabItem SelectedTab => Get<DevComponents.DotNetBar.TabControl>(_main, "tabControl1").SelectedTab;
 
     private void Edit(string document, string pattern, string replacement)
     {
@@ -94,20 +70,20 @@ public class FormMainTests : IDisposable
     [Fact]
     public void StartPicksTheFirstAnsweringPrinterAndChecksTheOneShownEvenWhenNoneAnswers()
     {
-        Set("_printerName", "");
-        Call("InitializePrinters");
+        Set(_main, "_printerName", "");
+        Call(_main, "InitializePrinters");
 
         Assert.Equal(TestPrinters.Online, _main.Text);
-        var items = Get<ButtonX>("buttonXPrinterList").SubItems.OfType<ButtonItem>().ToList();
+        var items = Get<ButtonX>(_main, "buttonXPrinterList").SubItems.OfType<ButtonItem>().ToList();
         Assert.Equal(new[] { TestPrinters.Offline, TestPrinters.Online }, items.Select(i => i.Text).OrderBy(t => t));
         Assert.Equal(new[] { TestPrinters.Online }, items.Where(i => i.Checked).Select(i => i.Text));
 
         File.Delete(Path.Combine(_dir, "ProductStatusDyn.xml"));
         using (var main = new FormMain())
         {
-            typeof(FormMain).GetMethod("InitializePrinters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
-            string first = ((List<string>)typeof(FormMain).GetField("_printerList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main))[0];
-            var button = (ButtonX)typeof(FormMain).GetField("buttonXPrinterList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            Call(main, "InitializePrinters");
+            string first = Get<List<string>>(main, "_printerList")[0];
+            var button = Get<ButtonX>(main, "buttonXPrinterList");
             Assert.Equal(first, main.Text);
             Assert.Equal(new[] { first }, button.SubItems.OfType<ButtonItem>().Where(i => i.Checked).Select(i => i.Text));
         }
@@ -120,39 +96,39 @@ public class FormMainTests : IDisposable
         PrinterTests.SetRecordBytes(_dir, 28, 0x00, 0x20);
         SetStatus("closeDoorOrCover");
         _printer.GetState(TestPrinters.Online);
-        Call("UpdateUIForError", _printer);
+        Call(_main, "UpdateUIForError", _printer);
         Assert.Equal(Text("ErrorPrimEndRollTitle"), Status);
-        Assert.Equal(Text("ErrorPrimEndRollTitle"), Get<LabelX>("labelXErrorTitle").Text);
-        Assert.Equal(Text("ErrorPrimEndRollMsg"), Get<LabelX>("labelXErrorMsg").Text);
+        Assert.Equal(Text("ErrorPrimEndRollTitle"), Get<LabelX>(_main, "labelXErrorTitle").Text);
+        Assert.Equal(Text("ErrorPrimEndRollMsg"), Get<LabelX>(_main, "labelXErrorMsg").Text);
 
         PrinterTests.SetRecordBytes(_dir, 28, 0x00, 0x00);
         _printer.GetState(TestPrinters.Online);
-        Call("UpdateUIForError", _printer);
-        Assert.Equal(Text("ErrorCoverOpenTitle"), Get<LabelX>("labelXErrorTitle").Text);
+        Call(_main, "UpdateUIForError", _printer);
+        Assert.Equal(Text("ErrorCoverOpenTitle"), Get<LabelX>(_main, "labelXErrorTitle").Text);
 
         // LowOnInk (bit 10) goes to the status line only; the panel keeps what it had.
         PrinterTests.SetRecordBytes(_dir, 28, 0x04, 0x00);
         _printer.GetState(TestPrinters.Online);
-        Call("UpdateUIForError", _printer);
+        Call(_main, "UpdateUIForError", _printer);
         Assert.Equal(Text("ErrorPrimLowOnInkTitle"), Status);
-        Assert.Equal(Text("ErrorCoverOpenTitle"), Get<LabelX>("labelXErrorTitle").Text);
+        Assert.Equal(Text("ErrorCoverOpenTitle"), Get<LabelX>(_main, "labelXErrorTitle").Text);
     }
 
     [Fact]
     public void OfflineIsShownOnlyWhenTheFailedPollsRunOut()
     {
         Poll();
-        Set("_printerOffline", true);
-        Set("_statusTimeout", 1);
-        Call("UpdateUI", _printer);
+        Set(_main, "_printerOffline", true);
+        Set(_main, "_statusTimeout", 1);
+        Call(_main, "UpdateUI", _printer);
         Assert.NotEqual(Text("PrinterOffline"), Status);
-        Assert.True(Get<DevComponents.DotNetBar.TabControl>("tabControl1").Enabled);
+        Assert.True(Get<DevComponents.DotNetBar.TabControl>(_main, "tabControl1").Enabled);
 
-        Set("_statusTimeout", 0);
-        Call("UpdateUI", _printer);
+        Set(_main, "_statusTimeout", 0);
+        Call(_main, "UpdateUI", _printer);
         Assert.Equal(Text("PrinterOffline"), Status);
-        Assert.False(Get<DevComponents.DotNetBar.TabControl>("tabControl1").Enabled);
-        Assert.Equal(5, Get<int>("_statusTimeout"));
+        Assert.False(Get<DevComponents.DotNetBar.TabControl>(_main, "tabControl1").Enabled);
+        Assert.Equal(5, Get<int>(_main, "_statusTimeout"));
     }
 
     [Fact]
@@ -161,16 +137,16 @@ public class FormMainTests : IDisposable
         Poll();
 
         Assert.Equal(new[] { "70 %", "40 %", "10 %", "90 %" },
-            new[] { "Cyan", "Magenta", "Yellow", "Blk" }.Select(c => Get<LabelX>("labelX" + c + "LabelsLeft").Text));
-        Assert.Equal("80 %", Get<LabelX>("labelX1PrintHeadPercent").Text);
+            new[] { "Cyan", "Magenta", "Yellow", "Blk" }.Select(c => Get<LabelX>(_main, "labelX" + c + "LabelsLeft").Text));
+        Assert.Equal("80 %", Get<LabelX>(_main, "labelX1PrintHeadPercent").Text);
         Assert.Equal(Text("Ready") + "  ", Status);
 
         // Print-head image and label at the edges of their steps.
         double[] heads = { 0, 20, 34, 65, 66, 71, 83.3, 84, 95.5, 97, 97.5 };
-        Assert.Equal(new[] { 0, 20, 40, 40, 50, 70, 70, 80, 90, 100, 100 }, heads.Select(p => (int)Call("GetPrintHeadLevel", p)));
-        Assert.Equal(new[] { 0, 20, 20, 50, 50, 70, 80, 80, 95, 95, 100 }, heads.Select(p => (int)Call("PrintHeadPercentToDisplay", p)));
+        Assert.Equal(new[] { 0, 20, 40, 40, 50, 70, 70, 80, 90, 100, 100 }, heads.Select(p => (int)Call(_main, "GetPrintHeadLevel", p)));
+        Assert.Equal(new[] { 0, 20, 20, 50, 50, 70, 80, 80, 95, 95, 100 }, heads.Select(p => (int)Call(_main, "PrintHeadPercentToDisplay", p)));
         // Ink images: empty keeps its own, 1 to 20 share one, above that the level's own.
-        Assert.Equal(new[] { 0, 15, 15, 70 }, new[] { 0, 1, 20, 70 }.Select(l => (int)Call("GetInkLevel", l)));
+        Assert.Equal(new[] { 0, 15, 15, 70 }, new[] { 0, 1, 20, 70 }.Select(l => (int)Call(_main, "GetInkLevel", l)));
     }
 
     [Fact]
@@ -181,11 +157,11 @@ public class FormMainTests : IDisposable
         _printer.GetState(TestPrinters.Online);
 
         _main.CommandLineProcess("offsets");
-        Assert.Equal(Get<TabItem>("tabItemCarts"), SelectedTab);
+        Assert.Equal(Get<TabItem>(_main, "tabItemCarts"), SelectedTab);
         _main.CommandLineProcess("sensor");
-        Assert.Equal(Get<TabItem>("tabItemOffsets"), SelectedTab);
+        Assert.Equal(Get<TabItem>(_main, "tabItemOffsets"), SelectedTab);
         _main.CommandLineProcess("ink");
-        Assert.Equal(Get<TabItem>("tabItemStatus"), SelectedTab);
+        Assert.Equal(Get<TabItem>(_main, "tabItemStatus"), SelectedTab);
         Assert.Equal("Shipping labels.prn", _settings.LastPrintJobName);
         Assert.Equal(80u, _settings.LastJobPageCount);
         Assert.Equal(12480u, _settings.LastTotalPageCount);
@@ -195,23 +171,23 @@ public class FormMainTests : IDisposable
     public void AlignmentIsAskedOnTheFourthCalibrationReportAndCancelStopsFurtherPrompts()
     {
         SetStatus("calibrationRequired");
-        _answer = DialogResult.Cancel;
+        _answerer.Answer = DialogResult.Cancel;
         for (int i = 0; i < 3; i++)
         {
             Poll();
         }
-        Assert.Empty(_shown);
+        Assert.Empty(_answerer.Shown);
 
         Poll();
-        Assert.Equal(new[] { Text("AlignmentNeededMsg") }, _shown);
-        Assert.True(Get<bool>("_fGetStatus"));
+        Assert.Equal(new[] { Text("AlignmentNeededMsg") }, _answerer.Shown);
+        Assert.True(Get<bool>(_main, "_fGetStatus"));
 
         for (int i = 0; i < 5; i++)
         {
             Poll();
         }
-        Assert.Single(_shown);
-        Assert.True(Get<bool>("_fGetStatus"));
+        Assert.Single(_answerer.Shown);
+        Assert.True(Get<bool>(_main, "_fGetStatus"));
     }
 
     [Fact]
@@ -221,16 +197,16 @@ public class FormMainTests : IDisposable
         Edit("ProductStatusDyn.xml", "cartridgeLow</ad:ProductStatusAlertID>", "replaceCartridgeOut</ad:ProductStatusAlertID>");
         Poll();
 
-        Assert.Equal(new[] { Text("ChangeCartridgeNeededMsg") }, _shown);
+        Assert.Equal(new[] { Text("ChangeCartridgeNeededMsg") }, _answerer.Shown);
         Assert.StartsWith(Text("Yellow") + " ", Status);
-        Assert.Equal(Get<TabItem>("tabItemCarts"), SelectedTab);
-        Get<DevComponents.DotNetBar.TabControl>("tabControl1").SelectedTab = Get<TabItem>("tabItemStatus");
-        Assert.Equal(Get<TabItem>("tabItemCarts"), SelectedTab);
+        Assert.Equal(Get<TabItem>(_main, "tabItemCarts"), SelectedTab);
+        Get<DevComponents.DotNetBar.TabControl>(_main, "tabControl1").SelectedTab = Get<TabItem>(_main, "tabItemStatus");
+        Assert.Equal(Get<TabItem>(_main, "tabItemCarts"), SelectedTab);
 
-        Call("CartridgeChangeComplete");
-        Assert.Equal(Get<TabItem>("tabItemStatus"), SelectedTab);
+        Call(_main, "CartridgeChangeComplete");
+        Assert.Equal(Get<TabItem>(_main, "tabItemStatus"), SelectedTab);
         Poll();
-        Assert.Single(_shown);
+        Assert.Single(_answerer.Shown);
     }
 
     [Fact]
@@ -240,19 +216,19 @@ public class FormMainTests : IDisposable
         Poll();
         SetTotal(12492);
         Poll();
-        Assert.Equal("52", Get<LabelX>("labelXPrintCountValue").Text);
+        Assert.Equal("52", Get<LabelX>(_main, "labelXPrintCountValue").Text);
 
-        Click("buttonXResetPrintCount_Click");
-        Assert.Equal("0", Get<LabelX>("labelXPrintCountValue").Text);
+        CallHandler(_main, "buttonXResetPrintCount_Click");
+        Assert.Equal("0", Get<LabelX>(_main, "labelXPrintCountValue").Text);
         Assert.Equal(0u, _settings.PrintCounter);
         Poll();
         SetTotal(12495);
         Poll();
-        Assert.Equal("3", Get<LabelX>("labelXPrintCountValue").Text);
+        Assert.Equal("3", Get<LabelX>(_main, "labelXPrintCountValue").Text);
 
         _main.Location = new Point(123, 45);
         var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
-        Call("FormMain_FormClosing", _main, closing);
+        Call(_main, "FormMain_FormClosing", _main, closing);
         Assert.True(closing.Cancel);
         Assert.Equal(3u, _settings.PrintCounter);
         Assert.Equal(123, _settings.LocationX);
@@ -266,13 +242,13 @@ public class FormMainTests : IDisposable
         _settings.OrderInkLink_US = Path.Combine(_dir, "no-such-browser");
         try
         {
-            Call("labelXOrderInkLinkUS_MarkupLinkClick", null, new MarkupLinkClickEventArgs("OrderInkUSA"));
+            CallHandler(_main, "labelXOrderInkLinkUS_MarkupLinkClick", new MarkupLinkClickEventArgs("OrderInkUSA"));
         }
         finally
         {
             _settings.OrderInkLink_US = link;
         }
-        Assert.Single(_shown);
+        Assert.Single(_answerer.Shown);
     }
 
     [Fact]
@@ -280,11 +256,11 @@ public class FormMainTests : IDisposable
     {
         AddJob("Batch 7.prn");
         DateTime lastCheck = _settings.LastUpdateCheck = new DateTime(2000, 1, 1);
-        Call("CheckForUpdates", false);
+        Call(_main, "CheckForUpdates", false);
         Assert.Equal(lastCheck, _settings.LastUpdateCheck);
 
-        Click("buttonXCancel_Click");
-        Assert.Single(_shown);
+        CallHandler(_main, "buttonXCancel_Click");
+        Assert.Single(_answerer.Shown);
         Assert.Empty(Directory.GetFiles(Path.Combine(_dir, "jobs")));
         Poll();
         Assert.Equal(new[] { "1B04050000000000" }, File.ReadAllLines(Path.Combine(_dir, "commands.log")));

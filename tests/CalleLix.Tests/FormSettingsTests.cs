@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using CalleLix;
@@ -11,6 +10,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using Xunit;
+using static TestUi;
 
 /// <summary>
 /// The settings dialog (the main window's info button) driven through its own handlers against
@@ -40,41 +40,22 @@ public class FormSettingsTests : IDisposable
         _printer.GetStatusWithRetry(printer);
         _settings.Language = (int)Languages.English;
         _form = new FormSettings(printer) { LanguageChanged = () => _stringsReloaded++, CloseApp = () => { } };
-        List<string> shown = Answering(_ => DialogResult.OK, () => Call("FormSettings_Load"));
-        Call("FormSettings_Shown");
+        List<string> shown = Answering(() => CallHandler(_form, "FormSettings_Load"));
+        CallHandler(_form, "FormSettings_Shown");
         return shown;
     }
-
-    private T Get<T>(string field) => (T)typeof(FormSettings).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_form);
-
-    private void Call(string handler, EventArgs args = null) =>
-        typeof(FormSettings).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, new object[] { null, args ?? EventArgs.Empty });
 
     /// <summary>
     /// Runs the action, answering each FormMessageBox it shows; returns their texts in order.
     /// </summary>
-    private static List<string> Answering(Func<string, DialogResult> answer, Action action)
+    private static List<string> Answering(Action action, DialogResult answer = DialogResult.OK, Action<string> onMessage = null)
     {
-        var texts = new List<string>();
-        var answered = new HashSet<Form>();
-        using (var timer = new System.Windows.Forms.Timer { Interval = 20 })
+        using (var answerer = new MessageBoxAnswerer { Answer = answer, OnMessage = onMessage })
         {
-            timer.Tick += (s, e) =>
-            {
-                foreach (FormMessageBox box in Application.OpenForms.OfType<FormMessageBox>().Where(b => b.Visible && answered.Add(b)).ToList())
-                {
-                    string text = box.Controls.OfType<Label>().First().Text;
-                    texts.Add(text);
-                    box.DialogResult = answer(text);
-                }
-            };
-            timer.Start();
             action();
+            return answerer.Shown;
         }
-        return texts;
     }
-
-    private static string Text(string key) => StringHandlerST.Instance.Get(key);
 
     private string[] Commands() => File.ReadAllLines(Path.Combine(_dir, "commands.log"));
 
@@ -83,13 +64,13 @@ public class FormSettingsTests : IDisposable
     {
         Assert.Empty(Open(TestPrinters.Online));
 
-        Assert.Equal("LX2000.2419A 1.30 2024-05-14  (A3F1) (12)", Get<LabelX>("labelXFirmwareVersion").Text);
-        Assert.Equal(2.5, Get<DoubleInput>("doubleInputNoActivityTimeout").Value);
-        Assert.Equal(Text("Medium"), Get<ComboBoxEx>("comboBoxExPrintHeadGap").Text);
-        Assert.False(Get<SwitchButton>("switchButtonExternalStock").Value);
-        Assert.Equal(255, Get<ComboBoxEx>("comboBoxExFanPower").SelectedValue);
-        Assert.Equal(5, Get<ComboBoxEx>("comboBoxExSpitInterval").SelectedIndex);
-        Assert.True(Get<TabItem>("tabItemSpeedQuality").Visible);
+        Assert.Equal("LX2000.2419A 1.30 2024-05-14  (A3F1) (12)", Get<LabelX>(_form, "labelXFirmwareVersion").Text);
+        Assert.Equal(2.5, Get<DoubleInput>(_form, "doubleInputNoActivityTimeout").Value);
+        Assert.Equal(Text("Medium"), Get<ComboBoxEx>(_form, "comboBoxExPrintHeadGap").Text);
+        Assert.False(Get<SwitchButton>(_form, "switchButtonExternalStock").Value);
+        Assert.Equal(255, Get<ComboBoxEx>(_form, "comboBoxExFanPower").SelectedValue);
+        Assert.Equal(5, Get<ComboBoxEx>(_form, "comboBoxExSpitInterval").SelectedIndex);
+        Assert.True(Get<TabItem>(_form, "tabItemSpeedQuality").Visible);
         Assert.False(File.Exists(Path.Combine(_dir, "commands.log")));
     }
 
@@ -101,7 +82,7 @@ public class FormSettingsTests : IDisposable
 
         PrinterTests.SetRecordBytes(_dir, 4, (byte)'1', (byte)'.', (byte)'2', (byte)'4');
         Assert.Empty(Open(TestPrinters.Online));
-        Assert.False(Get<TabItem>("tabItemSpeedQuality").Visible);
+        Assert.False(Get<TabItem>(_form, "tabItemSpeedQuality").Visible);
     }
 
     [Fact]
@@ -109,12 +90,12 @@ public class FormSettingsTests : IDisposable
     {
         _settings.BetaUpdates = false;
         Open(TestPrinters.Online);
-        CheckBoxX beta = Get<CheckBoxX>("checkBoxXBetaUpdates");
+        CheckBoxX beta = Get<CheckBoxX>(_form, "checkBoxXBetaUpdates");
 
-        Assert.Equal(new[] { Text("BetaMessage") }, Answering(_ => DialogResult.Cancel, () => beta.Checked = true));
+        Assert.Equal(new[] { Text("BetaMessage") }, Answering(() => beta.Checked = true, DialogResult.Cancel));
         Assert.False(beta.Checked);
-        Assert.Equal(new[] { Text("BetaMessage") }, Answering(_ => DialogResult.OK, () => beta.Checked = true));
-        Get<IntegerInput>("integerInputNumerOfDays").Value = 30;
+        Assert.Equal(new[] { Text("BetaMessage") }, Answering(() => beta.Checked = true));
+        Get<IntegerInput>(_form, "integerInputNumerOfDays").Value = 30;
 
         _settings.Reload();
         Assert.True(_settings.BetaUpdates);
@@ -128,7 +109,7 @@ public class FormSettingsTests : IDisposable
     {
         Open(TestPrinters.Offline);
 
-        Assert.Equal(new[] { Text("UpdateNoStatus") }, Answering(_ => DialogResult.OK, () => Call("buttonXCheckForUpdates_Click")));
+        Assert.Equal(new[] { Text("UpdateNoStatus") }, Answering(() => CallHandler(_form, "buttonXCheckForUpdates_Click")));
     }
 
     [Fact]
@@ -138,7 +119,7 @@ public class FormSettingsTests : IDisposable
         Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
         Open(TestPrinters.Online);
 
-        List<string> shown = Answering(_ => DialogResult.OK, () => Call("buttonXGenerateReport_Click"));
+        List<string> shown = Answering(() => CallHandler(_form, "buttonXGenerateReport_Click"));
 
         Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", null);
         string report = Directory.GetFiles(Path.Combine(desktop, "TorlafenReports", "LX2000")).Single();
@@ -150,20 +131,20 @@ public class FormSettingsTests : IDisposable
     public void SettingsReachThePrinterAndAreReadBack()
     {
         Open(TestPrinters.Online);
-        ComboBoxEx gap = Get<ComboBoxEx>("comboBoxExPrintHeadGap");
-        DoubleInput timeout = Get<DoubleInput>("doubleInputNoActivityTimeout");
+        ComboBoxEx gap = Get<ComboBoxEx>(_form, "comboBoxExPrintHeadGap");
+        DoubleInput timeout = Get<DoubleInput>(_form, "doubleInputNoActivityTimeout");
 
-        List<string> shown = Answering(_ => DialogResult.OK, () =>
+        List<string> shown = Answering(() =>
         {
             gap.SelectedIndex = 1;
-            Call("comboBoxExPrintHeadGap_SelectionChangeCommitted");
-            Get<SwitchButton>("switchButtonExternalStock").Value = true;
+            CallHandler(_form, "comboBoxExPrintHeadGap_SelectionChangeCommitted");
+            Get<SwitchButton>(_form, "switchButtonExternalStock").Value = true;
             timeout.Value = 3.1;
-            Call("buttonXSetNoActivityTimeout_Click");
-            Get<ComboBoxEx>("comboBoxExFanPower").SelectedIndex = 2;
-            Call("buttonXFanSet_Click");
-            Get<ComboBoxEx>("comboBoxExSpitInterval").SelectedIndex = 12;
-            Call("buttonXSetSpitInterval_Click");
+            CallHandler(_form, "buttonXSetNoActivityTimeout_Click");
+            Get<ComboBoxEx>(_form, "comboBoxExFanPower").SelectedIndex = 2;
+            CallHandler(_form, "buttonXFanSet_Click");
+            Get<ComboBoxEx>(_form, "comboBoxExSpitInterval").SelectedIndex = 12;
+            CallHandler(_form, "buttonXSetSpitInterval_Click");
         });
 
         Assert.Empty(shown);
@@ -179,8 +160,8 @@ public class FormSettingsTests : IDisposable
     {
         Open(TestPrinters.Online);
 
-        Get<ComboBoxEx>("comboBoxExSpitInterval").SelectedIndex = 0;
-        Assert.Empty(Answering(_ => DialogResult.OK, () => Call("buttonXSetSpitInterval_Click")));
+        Get<ComboBoxEx>(_form, "comboBoxExSpitInterval").SelectedIndex = 0;
+        Assert.Empty(Answering(() => CallHandler(_form, "buttonXSetSpitInterval_Click")));
 
         Assert.Equal("1B04050000000000", Commands().Last());
     }
@@ -192,15 +173,15 @@ public class FormSettingsTests : IDisposable
         // A printer that takes no command: the stand-in cannot log it, so answers it with an error.
         Directory.CreateDirectory(Path.Combine(_dir, "commands.log"));
 
-        List<string> shown = Answering(_ => DialogResult.OK, () =>
+        List<string> shown = Answering(() =>
         {
-            Get<SwitchButton>("switchButtonExternalStock").Value = true;
-            Get<DoubleInput>("doubleInputNoActivityTimeout").Value = 3.1;
-            Call("buttonXSetNoActivityTimeout_Click");
-            Get<ComboBoxEx>("comboBoxExFanPower").SelectedIndex = 2;
-            Call("buttonXFanSet_Click");
-            Get<ComboBoxEx>("comboBoxExSpitInterval").SelectedIndex = 12;
-            Call("buttonXSetSpitInterval_Click");
+            Get<SwitchButton>(_form, "switchButtonExternalStock").Value = true;
+            Get<DoubleInput>(_form, "doubleInputNoActivityTimeout").Value = 3.1;
+            CallHandler(_form, "buttonXSetNoActivityTimeout_Click");
+            Get<ComboBoxEx>(_form, "comboBoxExFanPower").SelectedIndex = 2;
+            CallHandler(_form, "buttonXFanSet_Click");
+            Get<ComboBoxEx>(_form, "comboBoxExSpitInterval").SelectedIndex = 12;
+            CallHandler(_form, "buttonXSetSpitInterval_Click");
         });
 
         Assert.Equal(new[] { "ErrorSettingExternalFeedMode", "ErrorSettingNoActivityTimeout", "FanPowerLevelFailure",
@@ -215,17 +196,16 @@ public class FormSettingsTests : IDisposable
         int prompts = 0;
 
         // The first prompt is answered with the paper still in, the second after taking it out.
-        List<string> shown = Answering(text =>
+        List<string> shown = Answering(() => CallHandler(_form, "buttonXCalibratePaperOut_Click"), onMessage: text =>
         {
             if (text == remove && ++prompts == 2)
             {
                 PrinterTests.SetRecordBytes(_dir, 29, 0x01);
             }
-            return DialogResult.OK;
-        }, () => Call("buttonXCalibratePaperOut_Click"));
+        });
         Assert.Equal(new[] { remove, remove, Text("CalibratePaperOutSuccess") }, shown);
 
-        Assert.Equal(new[] { Text("CalibrateLoopSuccess") }, Answering(_ => DialogResult.OK, () => Call("buttonXCalibrateLoopSensor_Click")));
+        Assert.Equal(new[] { Text("CalibrateLoopSuccess") }, Answering(() => CallHandler(_form, "buttonXCalibrateLoopSensor_Click")));
         Assert.Equal(new[] { "1B040A0000000000", "1B040D0000000000" }, Commands());
     }
 
@@ -235,7 +215,7 @@ public class FormSettingsTests : IDisposable
         Open(TestPrinters.Online);
         int before = _stringsReloaded;
 
-        Get<ComboBoxEx>("comboBoxExLanguage").SelectedIndex = 3;
+        Get<ComboBoxEx>(_form, "comboBoxExLanguage").SelectedIndex = 3;
 
         _settings.Reload();
         Assert.Equal((int)Languages.French, _settings.Language);
@@ -253,9 +233,9 @@ public class FormSettingsTests : IDisposable
         Open(TestPrinters.Online);
 
         _settings.UpdateIPUtilityPath = script + ".missing";
-        Call("labelXUpdateIP_MarkupLinkClick", new MarkupLinkClickEventArgs("OpenUtility"));
+        CallHandler(_form, "labelXUpdateIP_MarkupLinkClick", new MarkupLinkClickEventArgs("OpenUtility"));
         _settings.UpdateIPUtilityPath = script;
-        Call("labelXUpdateIP_MarkupLinkClick", new MarkupLinkClickEventArgs("OpenUtility"));
+        CallHandler(_form, "labelXUpdateIP_MarkupLinkClick", new MarkupLinkClickEventArgs("OpenUtility"));
 
         for (int i = 0; i < 50 && !File.Exists(started); i++)
         {
@@ -271,10 +251,10 @@ public class FormSettingsTests : IDisposable
         _settings.ShutDownMonitorAfterPrinting = false;
         Open(TestPrinters.Online);
 
-        Get<CheckBoxX>("checkBoxXLaunchMinimizedDuringPrint").Checked = true;
-        Get<CheckBoxX>("checkBoxXShutDownMonitorAfterPrinting").Checked = true;
-        Get<TextBoxX>("textBoxXPrinterStatusFile").Text = "/tmp/status.txt";
-        Call("buttonXSetPrinterStatusFile_Click");
+        Get<CheckBoxX>(_form, "checkBoxXLaunchMinimizedDuringPrint").Checked = true;
+        Get<CheckBoxX>(_form, "checkBoxXShutDownMonitorAfterPrinting").Checked = true;
+        Get<TextBoxX>(_form, "textBoxXPrinterStatusFile").Text = "/tmp/status.txt";
+        CallHandler(_form, "buttonXSetPrinterStatusFile_Click");
 
         Assert.True(_settings.LaunchMinimizedDuringPrint);
         Assert.True(_settings.ShutDownMonitorAfterPrinting);

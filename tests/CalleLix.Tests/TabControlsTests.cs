@@ -17,6 +17,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using Xunit;
+using static TestUi;
 using TabControl = DevComponents.DotNetBar.TabControl;
 
 /// <summary>
@@ -29,26 +30,13 @@ public class TabControlsTests : IDisposable
     private readonly LXX000 _printer = LXX000.Instance;
     private readonly Settings _settings = Settings.Default;
     private readonly string _dir = TestPrinters.Reset(TestPrinters.Online);
-    private readonly System.Windows.Forms.Timer _answerer = new System.Windows.Forms.Timer { Interval = 20 };
-    private readonly List<string> _shown = new List<string>();
+    private readonly MessageBoxAnswerer _answerer = new MessageBoxAnswerer();
     private readonly List<Control> _owned = new List<Control>();
-    private DialogResult _answer = DialogResult.OK;
-    private Action _onMessage = () => { };
 
     public TabControlsTests()
     {
         SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         _printer.GetStatusWithRetry(TestPrinters.Online);
-        _answerer.Tick += (s, e) =>
-        {
-            foreach (Form box in Application.OpenForms.OfType<FormMessageBox>().Where(b => b.Visible && b.DialogResult == DialogResult.None).ToList())
-            {
-                _shown.Add(box.Controls.OfType<Label>().First().Text);
-                _onMessage();
-                box.DialogResult = _answer;
-            }
-        };
-        _answerer.Start();
     }
 
     public void Dispose()
@@ -56,17 +44,6 @@ public class TabControlsTests : IDisposable
         _answerer.Dispose();
         _owned.ForEach(c => c.Dispose());
     }
-
-    private static T Get<T>(object owner, string field) =>
-        (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-
-    private static void Set(object owner, string field, object value) =>
-        owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(owner, value);
-
-    private static void Call(object owner, string handler, params object[] args) =>
-        owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
-
-    private static string Text(string key) => StringHandlerST.Instance.Get(key);
 
     /// <summary>
     /// Pumps messages until done holds or the time is up; returns done.
@@ -152,28 +129,28 @@ public class TabControlsTests : IDisposable
         CartridgeControl carts = Carts(out FormMain main);
         Func<CartridgeControl.AlignSteps> step = () => Get<CartridgeControl.AlignSteps>(carts, "_alignStep");
 
-        Call(carts, "buttonXAlignPrintHead_Click");
+        CallHandler(carts, "buttonXAlignPrintHead_Click");
         Assert.Equal(Text("Align1Msg"), Instructions(carts));
-        Call(carts, "buttonXNext_Click");
-        Call(carts, "buttonXNext_Click");
+        CallHandler(carts, "buttonXNext_Click");
+        CallHandler(carts, "buttonXNext_Click");
         Assert.Equal(new[] { "POST /DevMgmt/InternalPrintDyn.xml" }, Commands());
         Assert.Contains("<JobType>alignmentPage</JobType>", File.ReadAllText(Path.Combine(_dir, "posted-InternalPrintDyn.xml")));
         Assert.Equal(Text("Align3Msg"), Instructions(carts));
 
         SetStatus("closeDoorOrCover");
-        _onMessage = () => SetStatus("calibrating");
-        Call(carts, "buttonXNext_Click");
+        _answerer.OnMessage = _ => SetStatus("calibrating");
+        CallHandler(carts, "buttonXNext_Click");
         Assert.True(Pump(() => step() == CartridgeControl.AlignSteps.Align5));
-        _onMessage = () => { };
-        Call(carts, "buttonXNext_Click");
+        _answerer.OnMessage = null;
+        CallHandler(carts, "buttonXNext_Click");
         Assert.False(Pump(() => step() == CartridgeControl.AlignSteps.Align6, 1500));
         LogEvent(42, "72450", "alignment failed");
         SetStatus("ready");
         Assert.True(Pump(() => step() == CartridgeControl.AlignSteps.Align6));
-        Call(carts, "buttonXNext_Click");
-        Call(carts, "buttonXNext_Click");
+        CallHandler(carts, "buttonXNext_Click");
+        CallHandler(carts, "buttonXNext_Click");
 
-        Assert.Equal(new[] { Text("Align4Msg"), Text("AlignmentFailed") }, _shown);
+        Assert.Equal(new[] { Text("Align4Msg"), Text("AlignmentFailed") }, _answerer.Shown);
         Assert.True(StatusTabPolling(main));
     }
 
@@ -185,7 +162,7 @@ public class TabControlsTests : IDisposable
         // The fixed 70 s wait after the job is dropped, not awaited.
         SynchronizationContext.SetSynchronizationContext(new SynchronizationContextDroppingPosts());
 
-        Call(carts, "buttonXCleanPrintHead_Click");
+        CallHandler(carts, "buttonXCleanPrintHead_Click");
 
         Assert.Equal(Text("Clean1Msg"), Instructions(carts));
         Assert.Equal(new[] { "POST /DevMgmt/InternalPrintDyn.xml" }, Commands());
@@ -199,11 +176,11 @@ public class TabControlsTests : IDisposable
         Set(main, "_changeCartState", ChangeCartState.Changing);
         var screens = new List<string>();
 
-        Call(carts, "buttonXChangeCartridge_Click");
+        CallHandler(carts, "buttonXChangeCartridge_Click");
         for (int i = 0; i < 4; i++)
         {
             screens.Add(Instructions(carts));
-            Call(carts, "buttonXNext_Click");
+            CallHandler(carts, "buttonXNext_Click");
         }
 
         Assert.Equal(new[] { "Change1Msg", "Change2Msg", "Change3Msg", "Change4Msg" }.Select(Text), screens);
@@ -223,21 +200,21 @@ public class TabControlsTests : IDisposable
         Assert.False(Get<TabItem>(main, "tabItemStatus").Visible);
         for (int i = 0; i < 5; i++)
         {
-            Call(carts, "buttonXNext_Click");
+            CallHandler(carts, "buttonXNext_Click");
         }
         Assert.False(Pump(() => screen() == CartridgeControl.FirstLaunch.Complete, 300));
         SetStatus("calibrationRequired");
         Assert.True(Pump(() => screen() == CartridgeControl.FirstLaunch.Complete));
-        Call(carts, "buttonXNext_Click");
+        CallHandler(carts, "buttonXNext_Click");
 
         Assert.Equal(Text("Align3Msg"), Instructions(carts));
         Assert.Single(Commands());
-        Call(carts, "buttonXNext_Click");
+        CallHandler(carts, "buttonXNext_Click");
         Assert.True(Pump(() => step() == CartridgeControl.AlignSteps.Align5));
-        Call(carts, "buttonXNext_Click");
+        CallHandler(carts, "buttonXNext_Click");
         Assert.True(Pump(() => step() == CartridgeControl.AlignSteps.Align6));
-        Call(carts, "buttonXNext_Click");
-        Call(carts, "buttonXNext_Click");
+        CallHandler(carts, "buttonXNext_Click");
+        CallHandler(carts, "buttonXNext_Click");
 
         _settings.Reload();
         Assert.False(_settings.FirstLaunch);
@@ -265,7 +242,7 @@ public class TabControlsTests : IDisposable
 
         File.WriteAllText(Path.Combine(_dir, "ProductUsageDyn.xml"), File.ReadAllText(Path.Combine(_dir, "ProductUsageDyn.xml")).Replace("2500000", "0"));
         Get<DoubleInput>(cost, "doubleInputColorCost").Value = 30;
-        Call(cost, "buttonXRefresh_Click");
+        CallHandler(cost, "buttonXRefresh_Click");
         Assert.True(Pump(() => !spinner.IsRunning && Get<LabelX>(cost, "labelXCost").Text == ""));
 
         Assert.Equal("<b>" + Text("LabelEstimateMsg") + "</b>", Get<LabelX>(cost, "labelXCostInfo").Text);
@@ -295,7 +272,7 @@ public class TabControlsTests : IDisposable
         using (Graphics g = Graphics.FromImage(paper))
         {
             g.Clear(Color.White);
-            Call(cost, "printDoc_PrintPage", null, new PrintPageEventArgs(g, new Rectangle(25, 25, 800, 1050), new Rectangle(0, 0, 900, 1200), page));
+            CallHandler(cost, "printDoc_PrintPage", new PrintPageEventArgs(g, new Rectangle(25, 25, 800, 1050), new Rectangle(0, 0, 900, 1200), page));
             Assert.Equal(Color.Black.ToArgb(), paper.GetPixel(840, 160).ToArgb());
             Assert.Equal(Color.White.ToArgb(), paper.GetPixel(840, 180).ToArgb());
         }
@@ -331,7 +308,7 @@ public class TabControlsTests : IDisposable
         PrinterTests.SetRecordBytes(_dir, 4, (byte)'1', (byte)'.', (byte)'2', (byte)'0');
         _printer.GetStatusWithRetry(TestPrinters.Online);
         Assert.Equal(new[] { 930, 1920, 1796, 134 }, Inputs(Offsets(out polling)));
-        Assert.Empty(_shown);
+        Assert.Empty(_answerer.Shown);
     }
 
     [Fact]
@@ -339,11 +316,11 @@ public class TabControlsTests : IDisposable
     {
         PrinterTests.SetRecordBytes(_dir, 34, 0, 0);
         _printer.GetStatusWithRetry(TestPrinters.Online);
-        _answer = DialogResult.No;
+        _answerer.Answer = DialogResult.No;
 
         Offsets(out _);
 
-        Assert.Equal(new[] { "CalleLix has detected invalid image alignment offsets returned from the printer.  Would you like to automatically correct them now?" }, _shown);
+        Assert.Equal(new[] { "CalleLix has detected invalid image alignment offsets returned from the printer.  Would you like to automatically correct them now?" }, _answerer.Shown);
         Assert.Empty(Commands());
     }
 
@@ -352,21 +329,21 @@ public class TabControlsTests : IDisposable
     {
         OffsetsControl offsets = Offsets(out _);
         Get<IntegerInput>(offsets, "integerInputTOF").Value = 20;
-        Call(offsets, "buttonXUpdateOffsets_Click");
+        CallHandler(offsets, "buttonXUpdateOffsets_Click");
         Assert.True(Pump(() => !Get<PanelEx>(offsets, "panelExUpdatingOffsets").Visible));
 
-        Call(offsets, "buttonXReflective_Click");
+        CallHandler(offsets, "buttonXReflective_Click");
         Get<CheckBoxX>(offsets, "checkBoxXCutEvery").Checked = true;
         Get<CheckBoxX>(offsets, "checkBoxXCutAfter").Checked = true;
         Get<IntegerInput>(offsets, "integerInputLabelQty").Value = 5;
         Assert.True(Get<ButtonX>(offsets, "buttonXSetQty").Visible);
-        Call(offsets, "buttonXSetQty_Click");
+        CallHandler(offsets, "buttonXSetQty_Click");
         Get<SwitchButton>(offsets, "switchButtonEnableCutter").Value = false;
         Get<CheckBoxX>(offsets, "checkBoxXPresentNoActivity").Checked = true;
-        Call(offsets, "buttonXRestoreFactoryDefaults_Click");
+        CallHandler(offsets, "buttonXRestoreFactoryDefaults_Click");
         Assert.True(Pump(() => !Get<PanelEx>(offsets, "panelExUpdatingOffsets").Visible));
 
-        Assert.Empty(_shown);
+        Assert.Empty(_answerer.Shown);
         Assert.Equal(new[] { "1B04021901180000", "1B04021B010C0000", "1B04021C01040000", "1B04021A01FB0000",
                              "1B040F0100810000", "1B040F0101820000", "1B040F0101C00000", "1B040F0105C00000",
                              "1B040F0100480000", "1B040F0101000000", "1B040F0101010000", "1B04150000000000" }, Commands());
@@ -383,11 +360,11 @@ public class TabControlsTests : IDisposable
         // A printer that takes no command: the stand-in cannot log it, so answers with an error.
         Directory.CreateDirectory(Path.Combine(_dir, "commands.log"));
 
-        Call(offsets, "buttonXContinuous_Click");
+        CallHandler(offsets, "buttonXContinuous_Click");
         Get<CheckBoxX>(offsets, "checkBoxXCutEvery").Checked = true;
         Get<SwitchButton>(offsets, "switchButtonEnableCutter").Value = false;
 
-        Assert.Equal(new[] { "ErrorSettingPaperType", "ErrorSettingOutputMode", "ErrorSettingOutputMode" }.Select(Text), _shown);
+        Assert.Equal(new[] { "ErrorSettingPaperType", "ErrorSettingOutputMode", "ErrorSettingOutputMode" }.Select(Text), _answerer.Shown);
         Assert.True(Get<ButtonX>(offsets, "buttonXDieCut").Checked);
     }
 }
