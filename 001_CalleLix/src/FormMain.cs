@@ -595,6 +595,13 @@ namespace CalleLix
 	    private void CloseApp()
         {
             _trace.LogMsg("Close App");
+            // This may run from a dialog of this form. Mono neither closes the dialogs that a
+            // closing form owns nor a disabled form, as the dialog leaves this one.
+            foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != this).ToList())
+            {
+                dialog.Close();
+            }
+            Enabled = true;
             Close();
         }
 
