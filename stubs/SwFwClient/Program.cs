@@ -31,7 +31,7 @@ class Program
         bool ok = false;
         try
         {
-            ok = Perform(PrinterFolder(args[0]), args[1].ToUpperInvariant(), args[2], args[4]);
+            ok = Perform(Path.Combine(PrintersFolder.Get(), args[0]), args[1].ToUpperInvariant(), args[2], args[4]);
         }
         catch (Exception)
         {
@@ -49,23 +49,6 @@ class Program
         File.Delete(args[3]);
         File.Move(args[3] + ".tmp", args[3]);
         return ok ? 0 : 1;
-    }
-
-    static string PrinterFolder(string printerName)
-    {
-        string printers = Environment.GetEnvironmentVariable("PRINTERS_DIR");
-        if (string.IsNullOrEmpty(printers))
-        {
-            // SWFWUpdater runs from a subfolder of CalleLix's output and uses the same printers.
-            // The callers start this exe by a path with a backslash, which Mono keeps in Location.
-            string dir = Path.GetDirectoryName(typeof(Program).Assembly.Location.Replace('\\', '/'));
-            printers = Path.Combine(dir, "printers");
-            if (!Directory.Exists(printers))
-            {
-                printers = Path.Combine(dir, "..", "printers");
-            }
-        }
-        return Path.Combine(printers, printerName);
     }
 
     static bool Perform(string printer, string operation, string path, string dataFile)

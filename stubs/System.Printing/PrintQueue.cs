@@ -11,31 +11,14 @@ namespace System.Printing
 {
     public class LocalPrintServer
     {
-        static string PrintersFolder
-        {
-            get
-            {
-                string printers = Environment.GetEnvironmentVariable("PRINTERS_DIR");
-                if (string.IsNullOrEmpty(printers))
-                {
-                    printers = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printers");
-                    if (!Directory.Exists(printers))
-                    {
-                        printers = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "printers");
-                    }
-                }
-                return printers;
-            }
-        }
-
         public IEnumerable<PrintQueue> GetPrintQueues()
         {
-            return Directory.GetDirectories(PrintersFolder).Select(folder => new PrintQueue(folder)).ToList();
+            return Directory.GetDirectories(PrintersFolder.Get()).Select(folder => new PrintQueue(folder)).ToList();
         }
 
         public PrintQueue GetPrintQueue(string printQueueName)
         {
-            return new PrintQueue(Path.Combine(PrintersFolder, printQueueName));
+            return new PrintQueue(Path.Combine(PrintersFolder.Get(), printQueueName));
         }
     }
 
