@@ -21,22 +21,22 @@ public class FormMainTests : IDisposable
     private readonly LXX000 _printer = LXX000.Instance;
     private readonly Settings _settings = Settings.Default;
     private readonly string _dir = TestPrinters.Reset(TestPrinters.Online);
-    private readonly MessageBoxAnswerer _answerer = new MessageBoxAnswerer();
+    private readonly MessageBoxAnswerer _answerer = UiThread.Run(() => new MessageBoxAnswerer());
     private readonly FormMain _main;
 
     public FormMainTests()
     {
         _settings.FirstLaunch = false;
         _settings.LastUpdateCheck = DateTime.Now;
-        _main = new FormMain();
+        _main = UiThread.Run(() => new FormMain());
         Set(_main, "_printerName", TestPrinters.Online);
     }
 
-    public void Dispose()
+    public void Dispose() => UiThread.Run(() =>
     {
         _answerer.Dispose();
         _main.Dispose();
-    }
+    });
 
     /// <summary>
     /// One polling pass: the worker's fetch, then the report on the UI thread.
@@ -68,7 +68,7 @@ public class FormMainTests : IDisposable
     }
 
     [Fact]
-    public void StartPicksTheFirstAnsweringPrinterAndChecksTheOneShownEvenWhenNoneAnswers()
+    public void StartPicksTheFirstAnsweringPrinterAndChecksTheOneShownEvenWhenNoneAnswers() => UiThread.Run(() =>
     {
         Set(_main, "_printerName", "");
         Call(_main, "InitializePrinters");
@@ -87,10 +87,10 @@ public class FormMainTests : IDisposable
             Assert.Equal(first, main.Text);
             Assert.Equal(new[] { first }, button.SubItems.OfType<ButtonItem>().Where(i => i.Checked).Select(i => i.Text));
         }
-    }
+    });
 
     [Fact]
-    public void TorlafenErrorsTakePrecedenceOverHpErrorsAndFillThePanelOrOnlyTheStatusLine()
+    public void TorlafenErrorsTakePrecedenceOverHpErrorsAndFillThePanelOrOnlyTheStatusLine() => UiThread.Run(() =>
     {
         // RollError (bit 5 of the big-endian ErrorFlag) while the cover is open.
         PrinterTests.SetRecordBytes(_dir, 28, 0x00, 0x20);
@@ -112,10 +112,10 @@ public class FormMainTests : IDisposable
         Call(_main, "UpdateUIForError", _printer);
         Assert.Equal(Text("ErrorPrimLowOnInkTitle"), Status);
         Assert.Equal(Text("ErrorCoverOpenTitle"), Get<LabelX>(_main, "labelXErrorTitle").Text);
-    }
+    });
 
     [Fact]
-    public void OfflineIsShownOnlyWhenTheFailedPollsRunOut()
+    public void OfflineIsShownOnlyWhenTheFailedPollsRunOut() => UiThread.Run(() =>
     {
         Poll();
         Set(_main, "_printerOffline", true);
@@ -129,10 +129,10 @@ public class FormMainTests : IDisposable
         Assert.Equal(Text("PrinterOffline"), Status);
         Assert.False(Get<DevComponents.DotNetBar.TabControl>(_main, "tabControl1").Enabled);
         Assert.Equal(5, Get<int>(_main, "_statusTimeout"));
-    }
+    });
 
     [Fact]
-    public void StatusShowsTheInksAndPrintHeadAndMapsTheirLevelsToImages()
+    public void StatusShowsTheInksAndPrintHeadAndMapsTheirLevelsToImages() => UiThread.Run(() =>
     {
         Poll();
 
@@ -147,10 +147,10 @@ public class FormMainTests : IDisposable
         Assert.Equal(new[] { 0, 20, 20, 50, 50, 70, 80, 80, 95, 95, 100 }, heads.Select(p => (int)Call(_main, "PrintHeadPercentToDisplay", p)));
         // Ink images: empty keeps its own, 1 to 20 share one, above that the level's own.
         Assert.Equal(new[] { 0, 15, 15, 70 }, new[] { 0, 1, 20, 70 }.Select(l => (int)Call(_main, "GetInkLevel", l)));
-    }
+    });
 
     [Fact]
-    public void CommandLineSelectsTheTabAndInkRecordsTheJobNameAndItsPages()
+    public void CommandLineSelectsTheTabAndInkRecordsTheJobNameAndItsPages() => UiThread.Run(() =>
     {
         _settings.LastTotalPageCount = 12400;
         AddJob("Shipping labels.prn");
@@ -165,10 +165,10 @@ public class FormMainTests : IDisposable
         Assert.Equal("Shipping labels.prn", _settings.LastPrintJobName);
         Assert.Equal(80u, _settings.LastJobPageCount);
         Assert.Equal(12480u, _settings.LastTotalPageCount);
-    }
+    });
 
     [Fact]
-    public void AlignmentIsAskedOnTheFourthCalibrationReportAndCancelStopsFurtherPrompts()
+    public void AlignmentIsAskedOnTheFourthCalibrationReportAndCancelStopsFurtherPrompts() => UiThread.Run(() =>
     {
         SetStatus("calibrationRequired");
         _answerer.Answer = DialogResult.Cancel;
@@ -188,10 +188,10 @@ public class FormMainTests : IDisposable
         }
         Assert.Single(_answerer.Shown);
         Assert.True(Get<bool>(_main, "_fGetStatus"));
-    }
+    });
 
     [Fact]
-    public void CartridgeOutPromptListsTheEmptyColourAndHoldsTheCartsTabUntilTheChangeCompletes()
+    public void CartridgeOutPromptListsTheEmptyColourAndHoldsTheCartsTabUntilTheChangeCompletes() => UiThread.Run(() =>
     {
         SetStatus("replaceCartridgeOut");
         Edit("ProductStatusDyn.xml", "cartridgeLow</ad:ProductStatusAlertID>", "replaceCartridgeOut</ad:ProductStatusAlertID>");
@@ -207,10 +207,10 @@ public class FormMainTests : IDisposable
         Assert.Equal(Get<TabItem>(_main, "tabItemStatus"), SelectedTab);
         Poll();
         Assert.Single(_answerer.Shown);
-    }
+    });
 
     [Fact]
-    public void PrintCounterAddsPagesSinceTheBaselineResetsToZeroAndIsSavedOnClose()
+    public void PrintCounterAddsPagesSinceTheBaselineResetsToZeroAndIsSavedOnClose() => UiThread.Run(() =>
     {
         _settings.PrintCounter = 40;
         Poll();
@@ -233,10 +233,10 @@ public class FormMainTests : IDisposable
         Assert.Equal(3u, _settings.PrintCounter);
         Assert.Equal(123, _settings.LocationX);
         Assert.Equal(45, _settings.LocationY);
-    }
+    });
 
     [Fact]
-    public void OrderInkFailureShowsTheMessageBox()
+    public void OrderInkFailureShowsTheMessageBox() => UiThread.Run(() =>
     {
         string link = _settings.OrderInkLink_US;
         _settings.OrderInkLink_US = Path.Combine(_dir, "no-such-browser");
@@ -249,10 +249,10 @@ public class FormMainTests : IDisposable
             _settings.OrderInkLink_US = link;
         }
         Assert.Single(_answerer.Shown);
-    }
+    });
 
     [Fact]
-    public void QueuedJobsSkipTheUpdateCheckAndCancelEmptiesTheQueueThenResetsThePrinter()
+    public void QueuedJobsSkipTheUpdateCheckAndCancelEmptiesTheQueueThenResetsThePrinter() => UiThread.Run(() =>
     {
         AddJob("Batch 7.prn");
         DateTime lastCheck = _settings.LastUpdateCheck = new DateTime(2000, 1, 1);
@@ -264,5 +264,5 @@ public class FormMainTests : IDisposable
         Assert.Empty(Directory.GetFiles(Path.Combine(_dir, "jobs")));
         Poll();
         Assert.Equal(new[] { "1B04050000000000" }, File.ReadAllLines(Path.Combine(_dir, "commands.log")));
-    }
+    });
 }

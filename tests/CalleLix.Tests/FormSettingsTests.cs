@@ -24,13 +24,13 @@ public class FormSettingsTests : IDisposable
     private FormSettings _form;
     private int _stringsReloaded;
 
-    public void Dispose()
+    public void Dispose() => UiThread.Run(() =>
     {
         _form?.Dispose();
         // Drops what a test changed without saving, then saves English as the language again.
         _settings.Reload();
         LanguagesST.Instance.SetLanguage(Languages.English);
-    }
+    });
 
     /// <summary>
     /// Opens the dialog as FormMain does, after the main window has read the printer.
@@ -60,7 +60,7 @@ public class FormSettingsTests : IDisposable
     private string[] Commands() => File.ReadAllLines(Path.Combine(_dir, "commands.log"));
 
     [Fact]
-    public void OpensWithThePrintersValues()
+    public void OpensWithThePrintersValues() => UiThread.Run(() =>
     {
         Assert.Empty(Open(TestPrinters.Online));
 
@@ -72,10 +72,10 @@ public class FormSettingsTests : IDisposable
         Assert.Equal(5, Get<ComboBoxEx>(_form, "comboBoxExSpitInterval").SelectedIndex);
         Assert.True(Get<TabItem>(_form, "tabItemSpeedQuality").Visible);
         Assert.False(File.Exists(Path.Combine(_dir, "commands.log")));
-    }
+    });
 
     [Fact]
-    public void OfflinePrinterShowsNoStatusAndFirmware124HidesSpeedQuality()
+    public void OfflinePrinterShowsNoStatusAndFirmware124HidesSpeedQuality() => UiThread.Run(() =>
     {
         Assert.Equal(new[] { Text("NoStatus") }, Open(TestPrinters.Offline));
         _form.Dispose();
@@ -83,10 +83,10 @@ public class FormSettingsTests : IDisposable
         PrinterTests.SetRecordBytes(_dir, 4, (byte)'1', (byte)'.', (byte)'2', (byte)'4');
         Assert.Empty(Open(TestPrinters.Online));
         Assert.False(Get<TabItem>(_form, "tabItemSpeedQuality").Visible);
-    }
+    });
 
     [Fact]
-    public void BetaIsSavedOnlyWhenConfirmedAndDaysAreSaved()
+    public void BetaIsSavedOnlyWhenConfirmedAndDaysAreSaved() => UiThread.Run(() =>
     {
         _settings.BetaUpdates = false;
         Open(TestPrinters.Online);
@@ -102,18 +102,18 @@ public class FormSettingsTests : IDisposable
         Assert.Equal(30, _settings.UpdateCheckSpan.Days);
         _settings.BetaUpdates = false;
         _settings.Save();
-    }
+    });
 
     [Fact]
-    public void UpdateCheckNeedsTheReadyPrinter()
+    public void UpdateCheckNeedsTheReadyPrinter() => UiThread.Run(() =>
     {
         Open(TestPrinters.Offline);
 
         Assert.Equal(new[] { Text("UpdateNoStatus") }, Answering(() => CallHandler(_form, "buttonXCheckForUpdates_Click")));
-    }
+    });
 
     [Fact]
-    public void LogFilesGoToTheDesktopReportsFolder()
+    public void LogFilesGoToTheDesktopReportsFolder() => UiThread.Run(() =>
     {
         string desktop = TestPrinters.Dir + "-Desktop";
         Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
@@ -125,10 +125,10 @@ public class FormSettingsTests : IDisposable
         string report = Directory.GetFiles(Path.Combine(desktop, "TorlafenReports", "LX2000")).Single();
         Assert.StartsWith("CalleLix_", Path.GetFileName(report));
         Assert.EndsWith(Path.GetFileName(report), shown.Single());
-    }
+    });
 
     [Fact]
-    public void SettingsReachThePrinterAndAreReadBack()
+    public void SettingsReachThePrinterAndAreReadBack() => UiThread.Run(() =>
     {
         Open(TestPrinters.Online);
         ComboBoxEx gap = Get<ComboBoxEx>(_form, "comboBoxExPrintHeadGap");
@@ -153,10 +153,10 @@ public class FormSettingsTests : IDisposable
         TorlafenStatus status = _printer.TorlafenStatus;
         Assert.Equal(new object[] { 'L', (byte)1, (byte)31, (byte)228, (byte)12, (byte)12, (byte)12 },
                      new object[] { status.PrintHeadGap, status.MediaType, status.PresentDelay, status.FanPWMOverride, status.PHFLOv2, status.PHFLOv3, status.PHFLOv4 });
-    }
+    });
 
     [Fact]
-    public void DefaultSpitIntervalResetsThePrinter()
+    public void DefaultSpitIntervalResetsThePrinter() => UiThread.Run(() =>
     {
         Open(TestPrinters.Online);
 
@@ -164,10 +164,10 @@ public class FormSettingsTests : IDisposable
         Assert.Empty(Answering(() => CallHandler(_form, "buttonXSetSpitInterval_Click")));
 
         Assert.Equal("1B04050000000000", Commands().Last());
-    }
+    });
 
     [Fact]
-    public void ValuesThePrinterDidNotTakeShowTheirErrors()
+    public void ValuesThePrinterDidNotTakeShowTheirErrors() => UiThread.Run(() =>
     {
         Open(TestPrinters.Online);
         // A printer that takes no command: the stand-in cannot log it, so answers it with an error.
@@ -186,10 +186,10 @@ public class FormSettingsTests : IDisposable
 
         Assert.Equal(new[] { "ErrorSettingExternalFeedMode", "ErrorSettingNoActivityTimeout", "FanPowerLevelFailure",
                              "MaintenanceIntervalFailure", "MaintenanceIntervalFailure", "MaintenanceIntervalFailure" }.Select(Text), shown);
-    }
+    });
 
     [Fact]
-    public void CalibrationWaitsUntilThePaperIsRemoved()
+    public void CalibrationWaitsUntilThePaperIsRemoved() => UiThread.Run(() =>
     {
         Open(TestPrinters.Online);
         string remove = Text("CalibratePaperOutMsg").Replace("%PRINTER%", _printer.PrinterTypeName);
@@ -207,10 +207,10 @@ public class FormSettingsTests : IDisposable
 
         Assert.Equal(new[] { Text("CalibrateLoopSuccess") }, Answering(() => CallHandler(_form, "buttonXCalibrateLoopSensor_Click")));
         Assert.Equal(new[] { "1B040A0000000000", "1B040D0000000000" }, Commands());
-    }
+    });
 
     [Fact]
-    public void ChosenLanguageIsSavedAndTheMainWindowReloads()
+    public void ChosenLanguageIsSavedAndTheMainWindowReloads() => UiThread.Run(() =>
     {
         Open(TestPrinters.Online);
         int before = _stringsReloaded;
@@ -221,10 +221,10 @@ public class FormSettingsTests : IDisposable
         Assert.Equal((int)Languages.French, _settings.Language);
         Assert.Equal("fr-FR", Thread.CurrentThread.CurrentUICulture.Name);
         Assert.Equal(before + 1, _stringsReloaded);
-    }
+    });
 
     [Fact]
-    public void UtilityLinksStartTheirProgramOnlyWhenPresent()
+    public void UtilityLinksStartTheirProgramOnlyWhenPresent() => UiThread.Run(() =>
     {
         string script = Path.Combine(TestPrinters.Dir, "updateip.sh");
         string started = script + ".log";
@@ -242,10 +242,10 @@ public class FormSettingsTests : IDisposable
             Thread.Sleep(100);
         }
         Assert.Equal("/changeip\n", File.ReadAllText(started));
-    }
+    });
 
     [Fact]
-    public void AppSettingsChangeWhatTheMainWindowReads()
+    public void AppSettingsChangeWhatTheMainWindowReads() => UiThread.Run(() =>
     {
         _settings.LaunchMinimizedDuringPrint = false;
         _settings.ShutDownMonitorAfterPrinting = false;
@@ -259,5 +259,5 @@ public class FormSettingsTests : IDisposable
         Assert.True(_settings.LaunchMinimizedDuringPrint);
         Assert.True(_settings.ShutDownMonitorAfterPrinting);
         Assert.Equal("/tmp/status.txt", _settings.PrinterStatusFilePath);
-    }
+    });
 }

@@ -30,20 +30,19 @@ public class TabControlsTests : IDisposable
     private readonly LXX000 _printer = LXX000.Instance;
     private readonly Settings _settings = Settings.Default;
     private readonly string _dir = TestPrinters.Reset(TestPrinters.Online);
-    private readonly MessageBoxAnswerer _answerer = new MessageBoxAnswerer();
+    private readonly MessageBoxAnswerer _answerer = UiThread.Run(() => new MessageBoxAnswerer());
     private readonly List<Control> _owned = new List<Control>();
 
     public TabControlsTests()
     {
-        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         _printer.GetStatusWithRetry(TestPrinters.Online);
     }
 
-    public void Dispose()
+    public void Dispose() => UiThread.Run(() =>
     {
         _answerer.Dispose();
         _owned.ForEach(c => c.Dispose());
-    }
+    });
 
     /// <summary>
     /// Pumps messages until done holds or the time is up; returns done.
@@ -123,7 +122,7 @@ public class TabControlsTests : IDisposable
     }
 
     [Fact]
-    public void AlignmentIsPostedWaitsOnTheCoverAndCalibrationAndReportsAFailureFromTheLog()
+    public void AlignmentIsPostedWaitsOnTheCoverAndCalibrationAndReportsAFailureFromTheLog() => UiThread.Run(() =>
     {
         _settings.FirstLaunch = false;
         CartridgeControl carts = Carts(out FormMain main);
@@ -152,10 +151,10 @@ public class TabControlsTests : IDisposable
 
         Assert.Equal(new[] { Text("Align4Msg"), Text("AlignmentFailed") }, _answerer.Shown);
         Assert.True(StatusTabPolling(main));
-    }
+    });
 
     [Fact]
-    public void CleaningPostsTheCleaningJob()
+    public void CleaningPostsTheCleaningJob() => UiThread.Run(() =>
     {
         var carts = new CartridgeControl();
         _owned.Add(carts);
@@ -167,10 +166,10 @@ public class TabControlsTests : IDisposable
         Assert.Equal(Text("Clean1Msg"), Instructions(carts));
         Assert.Equal(new[] { "POST /DevMgmt/InternalPrintDyn.xml" }, Commands());
         Assert.Contains("<JobType>cleaningPage</JobType>", File.ReadAllText(Path.Combine(_dir, "posted-InternalPrintDyn.xml")));
-    }
+    });
 
     [Fact]
-    public void ChangeCartridgeShowsFourScreensThenMainWindowWaitsForMaintenance()
+    public void ChangeCartridgeShowsFourScreensThenMainWindowWaitsForMaintenance() => UiThread.Run(() =>
     {
         CartridgeControl carts = Carts(out FormMain main);
         Set(main, "_changeCartState", ChangeCartState.Changing);
@@ -186,10 +185,10 @@ public class TabControlsTests : IDisposable
         Assert.Equal(new[] { "Change1Msg", "Change2Msg", "Change3Msg", "Change4Msg" }.Select(Text), screens);
         Assert.Equal(ChangeCartState.WaitingForCartMaintenance, Get<ChangeCartState>(main, "_changeCartState"));
         Assert.True(StatusTabPolling(main));
-    }
+    });
 
     [Fact]
-    public void FirstLaunchWaitsForThePrimeThenAlignsAndClearsFirstLaunch()
+    public void FirstLaunchWaitsForThePrimeThenAlignsAndClearsFirstLaunch() => UiThread.Run(() =>
     {
         _settings.FirstLaunch = true;
         CartridgeControl carts = Carts(out FormMain main);
@@ -220,10 +219,10 @@ public class TabControlsTests : IDisposable
         Assert.False(_settings.FirstLaunch);
         Assert.True(Get<TabItem>(main, "tabItemStatus").Visible);
         Assert.True(StatusTabPolling(main));
-    }
+    });
 
     [Fact]
-    public void CostShowsEachColourFromTheUsageDocumentAndSavesPrices()
+    public void CostShowsEachColourFromTheUsageDocumentAndSavesPrices() => UiThread.Run(() =>
     {
         _settings.LastTotalPageCount = 12480 - 66;
         _settings.ColorCartridgeCost = 28.95;
@@ -248,10 +247,10 @@ public class TabControlsTests : IDisposable
         Assert.Equal("<b>" + Text("LabelEstimateMsg") + "</b>", Get<LabelX>(cost, "labelXCostInfo").Text);
         _settings.Reload();
         Assert.Equal(30, _settings.ColorCartridgeCost);
-    }
+    });
 
     [Fact]
-    public void QuoteWiderThanThePageIsPrintedShrunkInProportion()
+    public void QuoteWiderThanThePageIsPrintedShrunkInProportion() => UiThread.Run(() =>
     {
         var cost = new CostControl();
         _owned.Add(cost);
@@ -276,7 +275,7 @@ public class TabControlsTests : IDisposable
             Assert.Equal(Color.Black.ToArgb(), paper.GetPixel(840, 160).ToArgb());
             Assert.Equal(Color.White.ToArgb(), paper.GetPixel(840, 180).ToArgb());
         }
-    }
+    });
 
     private OffsetsControl Offsets(out List<bool> polling)
     {
@@ -293,7 +292,7 @@ public class TabControlsTests : IDisposable
         new[] { "integerInputTOF", "integerInputTear", "integerInputCut", "integerInputHorizontal" }.Select(f => Get<IntegerInput>(offsets, f).Value).ToArray();
 
     [Fact]
-    public void OffsetsTabShowsThePrintersSettingsOnEitherFirmware()
+    public void OffsetsTabShowsThePrintersSettingsOnEitherFirmware() => UiThread.Run(() =>
     {
         OffsetsControl offsets = Offsets(out List<bool> polling);
 
@@ -309,10 +308,10 @@ public class TabControlsTests : IDisposable
         _printer.GetStatusWithRetry(TestPrinters.Online);
         Assert.Equal(new[] { 930, 1920, 1796, 134 }, Inputs(Offsets(out polling)));
         Assert.Empty(_answerer.Shown);
-    }
+    });
 
     [Fact]
-    public void ZeroFactoryOffsetsOfferTheAutomaticFix()
+    public void ZeroFactoryOffsetsOfferTheAutomaticFix() => UiThread.Run(() =>
     {
         PrinterTests.SetRecordBytes(_dir, 34, 0, 0);
         _printer.GetStatusWithRetry(TestPrinters.Online);
@@ -322,10 +321,10 @@ public class TabControlsTests : IDisposable
 
         Assert.Equal(new[] { "CalleLix has detected invalid image alignment offsets returned from the printer.  Would you like to automatically correct them now?" }, _answerer.Shown);
         Assert.Empty(Commands());
-    }
+    });
 
     [Fact]
-    public void EachSettingIsSentAndReadBackWithoutError()
+    public void EachSettingIsSentAndReadBackWithoutError() => UiThread.Run(() =>
     {
         OffsetsControl offsets = Offsets(out _);
         Get<IntegerInput>(offsets, "integerInputTOF").Value = 20;
@@ -351,10 +350,10 @@ public class TabControlsTests : IDisposable
         Assert.Equal(new[] { 0, 0, 0, 0 }, Inputs(offsets));
         TorlafenStatus status = _printer.TorlafenStatus;
         Assert.Equal(new byte[] { 1, 0x01, 1 }, new[] { status.TofSensorMode, status.PresentMode, status.PresentCount });
-    }
+    });
 
     [Fact]
-    public void SettingsThePrinterDoesNotTakeShowTheirErrors()
+    public void SettingsThePrinterDoesNotTakeShowTheirErrors() => UiThread.Run(() =>
     {
         OffsetsControl offsets = Offsets(out _);
         // A printer that takes no command: the stand-in cannot log it, so answers with an error.
@@ -366,5 +365,5 @@ public class TabControlsTests : IDisposable
 
         Assert.Equal(new[] { "ErrorSettingPaperType", "ErrorSettingOutputMode", "ErrorSettingOutputMode" }.Select(Text), _answerer.Shown);
         Assert.True(Get<ButtonX>(offsets, "buttonXDieCut").Checked);
-    }
+    });
 }

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using CalleLix;
 
@@ -31,7 +34,7 @@ static class TestUi
 /// </summary>
 sealed class MessageBoxAnswerer : IDisposable
 {
-    private readonly Timer _timer = new Timer { Interval = 20 };
+    private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 20 };
 
     public MessageBoxAnswerer()
     {
@@ -58,4 +61,53 @@ sealed class MessageBoxAnswerer : IDisposable
     public Action<string> OnMessage { get; set; }
 
     public void Dispose() => _timer.Dispose();
+}
+
+/// <summary>
+/// One thread for all that touches forms: xunit runs test classes on varying threads, and Mono's
+/// WinForms loses what is posted to a thread that takes up forms after another thread did.
+/// </summary>
+static class UiThread
+{
+    private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+
+    static UiThread()
+    {
+        var thread = new Thread(() =>
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            foreach (Action action in Work.GetConsumingEnumerable())
+            {
+                action();
+            }
+        }) { IsBackground = true };
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+    }
+
+    public static T Run<T>(Func<T> body)
+    {
+        T result = default(T);
+        ExceptionDispatchInfo error = null;
+        using (var done = new ManualResetEventSlim())
+        {
+            Work.Add(() =>
+            {
+                try
+                {
+                    result = body();
+                }
+                catch (Exception e)
+                {
+                    error = ExceptionDispatchInfo.Capture(e);
+                }
+                done.Set();
+            });
+            done.Wait();
+        }
+        error?.Throw();
+        return result;
+    }
+
+    public static void Run(Action body) => Run(() => { body(); return 0; });
 }
