@@ -172,7 +172,7 @@ namespace SWFWUpdater
 			}
 			catch (Exception ex)
 			{
-				var message = ex.Message;
+				TracerST.Instance.LogError(ex.ToString());
 			}
 			return rVal;
 		}
@@ -297,7 +297,7 @@ namespace SWFWUpdater
 
 			try
 			{
-				var process = new Process();
+				using var process = new Process();
 
 				// If SwFwClient is not at the installation path, use the copy in our own directory.
 				if (!File.Exists(_swfwClientPath))
@@ -331,7 +331,9 @@ namespace SWFWUpdater
 					var readSw = Stopwatch.StartNew();
 					// The helper may still hold the header open when it appears, so opening can
 					// throw; retries every 10 ms for up to 200 ms, and the break stops after the
-					// first read.
+					// first read. A header that could not be read in that time is no reply.
+					rVal = false;
+					_response = null;
 					while (readSw.ElapsedMilliseconds < intervalMs * 2)
 					{
 						try
@@ -339,8 +341,7 @@ namespace SWFWUpdater
 							using (var sr = new StreamReader(_returnHeader))
 							{
 								_response = sr.ReadLine();
-								if (_response == null || !_response.Contains("OK"))
-									rVal = false;
+								rVal = _response != null && _response.Contains("OK");
 								break;
 							}
 						}

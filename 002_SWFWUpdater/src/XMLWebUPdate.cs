@@ -69,7 +69,7 @@ namespace SWFWUpdater
 
             // Get xml file from server
             Stopwatch sw = new System.Diagnostics.Stopwatch();
-            WebClient client = new WebClient();
+            using WebClient client = new WebClient();
             while (iTrys-- > 0)
             {
                 try
@@ -114,6 +114,10 @@ namespace SWFWUpdater
                     _trace.LogError("Exception: " + ex.Message);
                     return;
                 }//catch
+                finally
+                {
+                    strm.Close();
+                }
                 
                 // Get Firmware Update Info
                 if (xmlDoc != null)
@@ -134,9 +138,9 @@ namespace SWFWUpdater
                         if (node != null) MainFirmwareUpdateVersion = node.InnerText;
 
                         node = root.SelectSingleNode("FirmwareUpdateVersion_PGA");
-                        // int.Parse throws on empty or non-numeric text, and the catch then skips
-                        // every later field, leaving software and driver info unset.
-                        if (node != null) FirmwareUpdateVersionPGA = int.Parse(node.InnerText);
+                        // Empty or non-numeric text gives 0, which is never newer, and the fields
+                        // after it are still read.
+                        if (node != null) int.TryParse(node.InnerText, out FirmwareUpdateVersionPGA);
 
                         node = root.SelectSingleNode("FirmwareUpdateDetails");
                         if (node != null) FirmwareUpdateDetails = node.InnerText;

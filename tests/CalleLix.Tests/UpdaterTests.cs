@@ -2,7 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using CalleLix;
 using Xunit;
 
@@ -100,5 +102,37 @@ public class UpdaterTests : IDisposable
             Thread.Sleep(100);
         }
         Assert.True(File.Exists(posted));
+    }
+
+    [Fact]
+    public void AReplyHeaderThatStaysLockedIsNoReply()
+    {
+        TestPrinters.Reset(TestPrinters.Online);
+        Type type = Assembly.LoadFrom(Updater).GetType("SWFWUpdater.SwFwClient");
+        object client = Activator.CreateInstance(type);
+        type.GetProperty("PrinterName").SetValue(client, TestPrinters.Online);
+        string header = Path.GetTempPath() + "httpResponse.txt";
+        File.Delete(header);
+        // Holds the header as the helper would while still writing it, from the moment it appears.
+        Task holder = Task.Run(() =>
+        {
+            for (var clock = Stopwatch.StartNew(); clock.ElapsedMilliseconds < 20000; Thread.Sleep(1))
+            {
+                try
+                {
+                    using (new FileStream(header, FileMode.Open, FileAccess.Read, FileShare.None))
+                    {
+                        Thread.Sleep(1000);
+                        return;
+                    }
+                }
+                catch (IOException)
+                {
+                }
+            }
+        });
+
+        Assert.False((bool)type.GetMethod("PutCommand").Invoke(client, new object[] { "1B04050000000000" }));
+        holder.Wait();
     }
 }
