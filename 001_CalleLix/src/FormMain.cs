@@ -510,9 +510,15 @@ namespace CalleLix
             }
 
             // A baseline of 0 means none has been taken yet. It is rebased on a printer change, on
-            // the first reading, and after the reset button.
+            // the first reading, and after the reset button. The pages counted against the old
+            // baseline are saved first, so a printer change keeps them.
             if ((_totalPrintsOnPrinter == 0) || _changingPrinter)
             {
+                if (_currentPrintCounter != 0)
+                {
+                    _appSettings.PrintCounter = _currentPrintCounter;
+                    _appSettings.Save();
+                }
                 _currentTotalPrintCount = _totalPrintsOnPrinter = totalPageCount;
             }
 
@@ -1210,7 +1216,8 @@ namespace CalleLix
             // Order ink title
             expandablePanelOrderInk.TitlePanel.Text = _myString.Get("OrderInk");
 
-            labelXPrintCountValue.Text = string.Format("{0}", _appSettings.PrintCounter);
+            // The session's count, once pages were counted, else the saved one.
+            labelXPrintCountValue.Text = string.Format("{0}", _currentPrintCounter != 0 ? _currentPrintCounter : _appSettings.PrintCounter);
 
             #region Tooltips
 

@@ -385,15 +385,15 @@ namespace CalleLix
             }
             catch(UnauthorizedAccessException oex)
             {
-                // Access errors are only logged; no message is shown.
                 Cursor = Cursors.Default;
                 _trace.LogException(oex, false);
-                
+                new FormMessageBox(oex.Message, _myString.Get("SavingReport"), _myString.Get("OK"), DialogResult.OK).ShowDialog();
             }
             catch (Exception ex)
             {
                 Cursor = Cursors.Default;
                 _trace.LogError("Unable to create report on the Desktop: " + ex);
+                new FormMessageBox(ex.Message, _myString.Get("SavingReport"), _myString.Get("OK"), DialogResult.OK).ShowDialog();
             }
         }
 
@@ -517,6 +517,7 @@ namespace CalleLix
             {
                 _trace.LogMsg("Unable to get current status from the printer.");
                 MessageBox.Show(_myString.Get("NoStatus"));                
+                return;
             }
 
             // A MediaType of 1 means external stock, the same value UpdateUI uses to set the
@@ -600,7 +601,7 @@ namespace CalleLix
                 return false;
             }
 
-            var process = new Process();
+            using var process = new Process();
             process.StartInfo.FileName = filePath;
 
             if (args != null)
@@ -787,6 +788,9 @@ namespace CalleLix
             if (_lxX000.CommandToPrinter(_calibratePaperOutCommand) == false)
             {
                 _trace.LogError("Problem sending new spit value");
+                var formError = new FormMessageBox(_myString.Get("CalibratePaperOutFailure"), _myString.Get("Error"), _myString.Get("OK"), DialogResult.OK);
+                formError.ShowDialog(this);
+                return;
             }
 
             var formSuccess = new FormMessageBox(_myString.Get("CalibratePaperOutSuccess"), _myString.Get("CalibratePaperOutSuccess"), 
@@ -813,6 +817,9 @@ namespace CalleLix
             if (_lxX000.CommandToPrinter(_calibrateLoopSensorCommand) == false)
             {
                 _trace.LogError("Problem sending new spit value");
+                var formError = new FormMessageBox(_myString.Get("CalibrateLoopFailure"), _myString.Get("Error"), _myString.Get("OK"), DialogResult.OK);
+                formError.ShowDialog(this);
+                return;
             }
 
             var formSuccess = new FormMessageBox(_myString.Get("CalibrateLoopSuccess"), _myString.Get("CalibrateLoopSuccess"), _myString.Get("OK"), DialogResult.OK);

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -78,10 +79,9 @@ namespace CalleLix
                 System.Net.WebClient webClient = new System.Net.WebClient();
                 webClient.Proxy = webProxy;
                 byte[] res = webClient.DownloadData(_ipAddress + ledmURI);
-                // The bytes are always decoded as Windows-1252, whatever charset the response or
-                // XML declaration names.
-                string str = Encoding.GetEncoding("Windows-1252").GetString(res);
-                xDoc = XDocument.Parse(str);
+                // The bytes are decoded as the document's byte order mark or XML declaration says,
+                // UTF-8 when neither names one.
+                xDoc = XDocument.Load(new MemoryStream(res));
                 XElement root = xDoc.Root;
                 if (root != null)
                 {
@@ -157,7 +157,8 @@ namespace CalleLix
         {
             get
             {
-                return _xDocProductConfig.Root.Element(dd + "TorlafenStatus").Value;
+                // Empty while no config document has been read or it holds no status.
+                return (string)_xDocProductConfig?.Root?.Element(dd + "TorlafenStatus") ?? "";
             }
         }
 
@@ -165,6 +166,8 @@ namespace CalleLix
         {
             get
             {
+                // Empty while no config document has been read, as LEDM.HpFwVersion gives it.
+                if (_xDocProductConfig == null) return "";
                 string rev = _xDocProductConfig.Root.Element(prdcfgdyn + "ProductInformation").Element(dd + "Version").Element(dd + "Revision").Value;
                 string date = _xDocProductConfig.Root.Element(prdcfgdyn + "ProductInformation").Element(dd + "Version").Element(dd + "Date").Value;
                 return String.Format("FW Version:  {0}  ({1})", rev, date);

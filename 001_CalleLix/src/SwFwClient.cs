@@ -224,7 +224,7 @@ namespace CalleLix
             }
             catch (Exception ex)
             {
-                string msg = ex.Message;
+                _trace.LogError(ex.ToString());
             }
 
             return false;
@@ -371,7 +371,7 @@ namespace CalleLix
             {
                 try
                 {
-                    Process swfwClient = new Process();
+                    using Process swfwClient = new Process();
                     
                     // Cover the instance where this client was not installed by the product installer
                     if (!File.Exists(_swfwClientPath))
@@ -434,6 +434,11 @@ namespace CalleLix
                     else
                     {
                         _trace.LogError("Timeout waiting for return values");
+                        // A helper that never answered is stopped, so none are left hanging.
+                        if (!swfwClient.HasExited)
+                        {
+                            swfwClient.Kill();
+                        }
                     }
                 }
                 catch (Exception ex)

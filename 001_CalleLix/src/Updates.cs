@@ -205,6 +205,7 @@ namespace CalleLix
                                                                         myString.Get("Yes"), DialogResult.Yes,
                                                                         myString.Get("No"), DialogResult.No);
                         dlgResult = frmMsgBox.ShowDialog(parentForm);
+                        frmMsgBox.Dispose();
                     };
                     parentForm.Invoke(uiAction);
 

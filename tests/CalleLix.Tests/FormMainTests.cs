@@ -218,11 +218,21 @@ public class FormMainTests : IDisposable
         Poll();
         Assert.Equal("52", Get<LabelX>(_main, "labelXPrintCountValue").Text);
 
+        // A printer change rebases on the new printer's total and keeps the pages counted so far.
+        Call(_main, "buttonItemPrinterChange_Click", new ButtonItem { Text = TestPrinters.Online }, EventArgs.Empty);
+        for (int i = 0; i < 3; i++)
+        {
+            Poll();
+        }
+        SetTotal(12495);
+        Poll();
+        Assert.Equal("55", Get<LabelX>(_main, "labelXPrintCountValue").Text);
+
         CallHandler(_main, "buttonXResetPrintCount_Click");
         Assert.Equal("0", Get<LabelX>(_main, "labelXPrintCountValue").Text);
         Assert.Equal(0u, _settings.PrintCounter);
         Poll();
-        SetTotal(12495);
+        SetTotal(12498);
         Poll();
         Assert.Equal("3", Get<LabelX>(_main, "labelXPrintCountValue").Text);
 

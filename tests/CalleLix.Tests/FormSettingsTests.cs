@@ -169,6 +169,8 @@ public class FormSettingsTests : IDisposable
     [Fact]
     public void ValuesThePrinterDidNotTakeShowTheirErrors() => UiThread.Run(() =>
     {
+        // No paper, so the calibrations go straight to their commands.
+        PrinterTests.SetRecordBytes(_dir, 29, 0x01);
         Open(TestPrinters.Online);
         // A printer that takes no command: the stand-in cannot log it, so answers it with an error.
         Directory.CreateDirectory(Path.Combine(_dir, "commands.log"));
@@ -182,10 +184,13 @@ public class FormSettingsTests : IDisposable
             CallHandler(_form, "buttonXFanSet_Click");
             Get<ComboBoxEx>(_form, "comboBoxExSpitInterval").SelectedIndex = 12;
             CallHandler(_form, "buttonXSetSpitInterval_Click");
+            CallHandler(_form, "buttonXCalibratePaperOut_Click");
+            CallHandler(_form, "buttonXCalibrateLoopSensor_Click");
         });
 
         Assert.Equal(new[] { "ErrorSettingExternalFeedMode", "ErrorSettingNoActivityTimeout", "FanPowerLevelFailure",
-                             "MaintenanceIntervalFailure", "MaintenanceIntervalFailure", "MaintenanceIntervalFailure" }.Select(Text), shown);
+                             "MaintenanceIntervalFailure", "MaintenanceIntervalFailure", "MaintenanceIntervalFailure",
+                             "CalibratePaperOutFailure", "CalibrateLoopFailure" }.Select(Text), shown);
     });
 
     [Fact]

@@ -154,6 +154,18 @@ public class TabControlsTests : IDisposable
     });
 
     [Fact]
+    public void AlignmentStopsWaitingWhenThePrinterNoLongerAnswers() => UiThread.Run(() =>
+    {
+        CartridgeControl carts = Carts(out _);
+        Set(carts, "_alignStep", CartridgeControl.AlignSteps.Align5);
+        File.Delete(Path.Combine(_dir, "ProductStatusDyn.xml"));
+
+        CallHandler(carts, "buttonXNext_Click");
+
+        Assert.True(Pump(() => Get<CartridgeControl.AlignSteps>(carts, "_alignStep") == CartridgeControl.AlignSteps.Align6, 60000));
+    });
+
+    [Fact]
     public void CleaningPostsTheCleaningJob() => UiThread.Run(() =>
     {
         var carts = new CartridgeControl();
@@ -239,7 +251,14 @@ public class TabControlsTests : IDisposable
         Assert.Contains(string.Format("{0}: {1:F3}, {2:F0} {3}", Text("BlackCost"), 0.638m, 86m, Text("LabelsRemain")), info);
         Assert.Equal(66u, _settings.LastJobPageCount);
 
-        File.WriteAllText(Path.Combine(_dir, "ProductUsageDyn.xml"), File.ReadAllText(Path.Combine(_dir, "ProductUsageDyn.xml")).Replace("2500000", "0"));
+        // A job without cyan shows no cyan figures from the job before.
+        string usage = Path.Combine(_dir, "ProductUsageDyn.xml");
+        File.WriteAllText(usage, File.ReadAllText(usage).Replace("3100000", "0"));
+        CallHandler(cost, "buttonXRefresh_Click");
+        Assert.True(Pump(() => !spinner.IsRunning && Get<LabelX>(cost, "labelXCost").Text != ""));
+        Assert.Contains(string.Format("{0}: {1:F3}, {2:F0} {3}", Text("CyanCost"), 0m, 0m, Text("LabelsRemain")), Get<LabelX>(cost, "labelXCostInfo").Text);
+
+        File.WriteAllText(usage, File.ReadAllText(usage).Replace("2500000", "0"));
         Get<DoubleInput>(cost, "doubleInputColorCost").Value = 30;
         CallHandler(cost, "buttonXRefresh_Click");
         Assert.True(Pump(() => !spinner.IsRunning && Get<LabelX>(cost, "labelXCost").Text == ""));
@@ -334,22 +353,26 @@ public class TabControlsTests : IDisposable
         CallHandler(offsets, "buttonXReflective_Click");
         Get<CheckBoxX>(offsets, "checkBoxXCutEvery").Checked = true;
         Get<CheckBoxX>(offsets, "checkBoxXCutAfter").Checked = true;
-        Get<IntegerInput>(offsets, "integerInputLabelQty").Value = 5;
+        // The count is one byte at the printer, so the input stops at 255.
+        Get<IntegerInput>(offsets, "integerInputLabelQty").Value = 300;
         Assert.True(Get<ButtonX>(offsets, "buttonXSetQty").Visible);
         CallHandler(offsets, "buttonXSetQty_Click");
         Get<SwitchButton>(offsets, "switchButtonEnableCutter").Value = false;
         Get<CheckBoxX>(offsets, "checkBoxXPresentNoActivity").Checked = true;
+        // Set on the printer itself: the reload after the restore shows it and sends nothing back.
+        PrinterTests.SetRecordBytes(_dir, 31, 0x81);
         CallHandler(offsets, "buttonXRestoreFactoryDefaults_Click");
         Assert.True(Pump(() => !Get<PanelEx>(offsets, "panelExUpdatingOffsets").Visible));
 
         Assert.Empty(_answerer.Shown);
         Assert.Equal(new[] { "1B04021901180000", "1B04021B010C0000", "1B04021C01040000", "1B04021A01FB0000",
-                             "1B040F0100810000", "1B040F0101820000", "1B040F0101C00000", "1B040F0105C00000",
+                             "1B040F0100810000", "1B040F0101820000", "1B040F0101C00000", "1B040F01FFC00000",
                              "1B040F0100480000", "1B040F0101000000", "1B040F0101010000", "1B04150000000000" }, Commands());
         Assert.False(Get<ButtonX>(offsets, "buttonXSetQty").Visible);
         Assert.Equal(new[] { 0, 0, 0, 0 }, Inputs(offsets));
+        Assert.True(Get<SwitchButton>(offsets, "switchButtonEnableCutter").Value);
         TorlafenStatus status = _printer.TorlafenStatus;
-        Assert.Equal(new byte[] { 1, 0x01, 1 }, new[] { status.TofSensorMode, status.PresentMode, status.PresentCount });
+        Assert.Equal(new byte[] { 1, 0x81, 1 }, new[] { status.TofSensorMode, status.PresentMode, status.PresentCount });
     });
 
     [Fact]
@@ -361,9 +384,13 @@ public class TabControlsTests : IDisposable
 
         CallHandler(offsets, "buttonXContinuous_Click");
         Get<CheckBoxX>(offsets, "checkBoxXCutEvery").Checked = true;
+        // The printer takes commands again once the error shows: the reload after it sends none.
+        _answerer.OnMessage = _ => Directory.Delete(Path.Combine(_dir, "commands.log"));
         Get<SwitchButton>(offsets, "switchButtonEnableCutter").Value = false;
 
         Assert.Equal(new[] { "ErrorSettingPaperType", "ErrorSettingOutputMode", "ErrorSettingOutputMode" }.Select(Text), _answerer.Shown);
         Assert.True(Get<ButtonX>(offsets, "buttonXDieCut").Checked);
+        Assert.True(Get<SwitchButton>(offsets, "switchButtonEnableCutter").Value);
+        Assert.Empty(Commands());
     });
 }

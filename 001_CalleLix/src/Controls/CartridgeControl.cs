@@ -333,6 +333,7 @@ namespace CalleLix.Controls
                             _myString.Get("Error"),
                             _myString.Get("OK"), DialogResult.OK);
                         formMsgBox.ShowDialog(this);
+                        formMsgBox.Dispose();
                     }
                     break;
                 }
@@ -418,11 +419,12 @@ namespace CalleLix.Controls
         }
 
         /// <summary>
-        /// There is no retry limit. The loop ends only on a successful status that shows neither
-        /// Calibrating nor PaperOut.
+        /// The loop ends on a successful status that shows neither Calibrating nor PaperOut, or
+        /// once the status could not be read more than 10 times.
         /// </summary>
         private void CheckForAlignmentDone()
         {
+            int count = 10;
             bool fSuccess;
             do
             {
@@ -435,6 +437,7 @@ namespace CalleLix.Controls
                     if (fSuccess)
                         break;
 
+                    if (count-- <= 0) break;
                     _trace.LogMsg("Unable to get alignment status");
                 }
 
@@ -628,8 +631,9 @@ namespace CalleLix.Controls
         public void VisibilityChanged()
         {
             // Alignment is abandoned only before anything has been sent. Align2 means just the
-            // tear-off screen has been shown. Clean and change wizards are left as they are.
-            if (!_initialLaunch && (_alignStep == AlignSteps.Initial || _alignStep == AlignSteps.Align1 || _alignStep == AlignSteps.Align2))
+            // tear-off screen has been shown. A running clean or change wizard is left showing.
+            if (!_initialLaunch && (_alignStep == AlignSteps.Initial || _alignStep == AlignSteps.Align1 || _alignStep == AlignSteps.Align2)
+                && _cleanStep == CleanSteps.Initial && _changeStep == ChangeSteps.Initial)
             {
                 EnableButtons(true);
                 _alignStep = AlignSteps.Initial;

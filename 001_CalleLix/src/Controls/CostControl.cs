@@ -230,7 +230,8 @@ namespace CalleLix.Controls
 
                     _trace.LogMsg("Total Labels Last Job: " + TotalLabelsLastJob().ToString());
 
-                    // Calculate Labels remain for display on UI
+                    // Calculate Labels remain for display on UI; a colour this job did not use shows 0
+                    _cyanLabelsRemain = _magentLabelsRemain = _yellowLabelsRemain = _blackLabelsRemain = 0;
                     CalculateLabelsRemaining(_dropCounts.CyanJobDropCount, Cartridges.Cyan);
                     CalculateLabelsRemaining(_dropCounts.MagentaJobDropCount, Cartridges.Magenta);
                     CalculateLabelsRemaining(_dropCounts.YellowJobDropCount, Cartridges.Yellow);
@@ -301,8 +302,8 @@ namespace CalleLix.Controls
             // No ink of this color used, nothing to estimate
             if (dropCount == 0)
             {
-                // Returning leaves this colour's remaining-labels field at its previous value,
-                // which is 0 before any calculation.
+                // Returning leaves this colour's remaining-labels field at the 0 that Calculate
+                // set.
                 return;
             }
 
@@ -352,24 +353,33 @@ namespace CalleLix.Controls
             BitBlt(dc2, 0, 0, ClientRectangle.Width, ClientRectangle.Height, dc1, 0, 0, 13369376);
             formGraphics.ReleaseHdc(dc1);
             memoryGraphics.ReleaseHdc(dc2);
+            memoryGraphics.Dispose();
+            formGraphics.Dispose();
 
             // Save Image temporarily
             string imagePath = Path.GetTempPath() + "TorlafenQuote.jpg";
             // A fixed name in the temp folder, overwritten on each print.
             memoryImage.Save(imagePath, System.Drawing.Imaging.ImageFormat.Jpeg);
+            memoryImage.Dispose();
 
             // Print 
             FileStream imageFile = new FileStream(imagePath, FileMode.Open, FileAccess.Read);
             // Print runs PrintPage synchronously inside StartPrint, and PrintPage reads the image
             // from this stream, so the stream must stay open until StartPrint returns.
-            StartPrint(imageFile, "Image");
-            imageFile.Close();
-
-            // Delete temp file
-            if(File.Exists(imagePath))
+            try
             {
-                // Deleting is only possible once the stream above is closed.
-                File.Delete(imagePath);
+                StartPrint(imageFile, "Image");
+            }
+            finally
+            {
+                imageFile.Close();
+
+                // Delete temp file
+                if(File.Exists(imagePath))
+                {
+                    // Deleting is only possible once the stream above is closed.
+                    File.Delete(imagePath);
+                }
             }
         }
 
@@ -388,6 +398,8 @@ namespace CalleLix.Controls
             BitBlt(dc2, 0, 0, ClientRectangle.Width, ClientRectangle.Height, dc1, 0, 0, 13369376);
             formGraphics.ReleaseHdc(dc1);
             memoryGraphics.ReleaseHdc(dc2);
+            memoryGraphics.Dispose();
+            formGraphics.Dispose();
 
             SaveFileDialog s = new System.Windows.Forms.SaveFileDialog();
             // The job name without its extension becomes the prefix of the suggested file name.
@@ -403,6 +415,8 @@ namespace CalleLix.Controls
                 // Save the Bitmap into jpg
                 memoryImage.Save(s.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
             }
+            s.Dispose();
+            memoryImage.Dispose();
         }
 
         // File Print
@@ -439,6 +453,7 @@ namespace CalleLix.Controls
                 Rectangle destRect = new Rectangle(x, y, width, height);
                 e.Graphics.DrawImage(i, destRect, 0, 0, i.Width, i.Height, GraphicsUnit.Pixel);
             }
+            i.Dispose();
         }
 
         public void StartPrint(Stream streamToPrint, string streamType)
@@ -474,7 +489,9 @@ namespace CalleLix.Controls
 
         private async Task CalculatingCostAsync()
         {
-            // Start Progress bar and messaging for Calculating cost
+            // Start Progress bar and messaging for Calculating cost. Refresh waits for this
+            // calculation, so two never run at once.
+            buttonXRefresh.Enabled = false;
             UpdateStrings();
             UpdateUICalculating();
 
@@ -491,6 +508,7 @@ namespace CalleLix.Controls
             circularProgressCalculating.IsRunning = false;
             circularProgressCalculating.Visible = false;
             labelXCalculatingCostProgress.Visible = false;
+            buttonXRefresh.Enabled = true;
             UpdateUI();
         }
 

@@ -55,9 +55,10 @@ namespace CalleLix.Controls
         }
 
         /// <summary>
-        /// True while the panel reloads from status after becoming visible. Setting switches,
-        /// checkboxes and inputs during that reload raises their change events, and every handler
-        /// tests this flag, so the reload sends nothing to the printer and runs no readback checks.
+        /// True while the panel reloads from status: after becoming visible, after restoring
+        /// defaults and after an error. Setting switches, checkboxes and inputs during that reload
+        /// raises their change events, and every handler tests this flag, so the reload sends
+        /// nothing to the printer and runs no readback checks.
         /// </summary>
         private bool _startup;
         /// <summary>
@@ -231,15 +232,16 @@ namespace CalleLix.Controls
         }
 
         /// <summary>
-        /// Loads status into all three tabs. The whole body runs on the UI thread, and a
+        /// Loads status into all three tabs. The zero-offsets check runs on the caller's thread,
+        /// so its pauses do not hold up the window; the rest runs on the UI thread, and a
         /// worker-thread caller waits until it has finished.
         /// </summary>
         public void UpdateUI()
         {
+            DetectAndFixZeroFactoryOffsets();
+
             RunOnUIThread(() =>
                 {
-                    DetectAndFixZeroFactoryOffsets();
-
                     if(_restoreDefaults)
                     {
                         //  if we sent restore default then NO status will have been received so we can do it again...
@@ -409,7 +411,7 @@ namespace CalleLix.Controls
                 // Since we can't show a dialog on a different thread than the UI we need to invoke the actual show 
                 // trick is to catch the result and use it after the invoke completes!
                 DialogResult result = DialogResult.No;
-                Action showDlg = () => result = MsgBox.ShowDialog(this);          
+                Action showDlg = () => { result = MsgBox.ShowDialog(this); MsgBox.Dispose(); };
                 Invoke(showDlg);
 
                 // Invoke blocks until ShowDialog returns, so result already holds the user's
@@ -432,10 +434,14 @@ namespace CalleLix.Controls
                             {
                             _trace.LogError("Factory offsets still zero after restoring defaults!");
                             // If the offsets are still zero after the restore, fixed values are
-                            // written. Success is shown only when the readback of those values
-                            // matched.
+                            // written. The reload's flag is lifted for them so that they are read
+                            // back, and success is shown only when that readback matched.
+                            ResetErroFlags();
+                            bool startup = _startup;
+                            _startup = false;
                             SetSomeInitialFactoryValues();
-                            CheckForError();
+                            _startup = startup;
+                            RunOnUIThread(CheckForError);
                             if (!_offsetsNotUpdated)
                                 ShowSuccess();
                             }
@@ -451,7 +457,7 @@ namespace CalleLix.Controls
             //  If we got here success!  we need to update the user...
             _trace.LogMsg("Successfully updated offsets");
             var MsgBox = new FormMessageBox("Offsets have been restored successfully.", "Success", _myString.Get("OK"), DialogResult.OK);
-            Action showDlg = () => MsgBox.ShowDialog(this);
+            Action showDlg = () => { MsgBox.ShowDialog(this); MsgBox.Dispose(); };
             Invoke(showDlg);
             }
 
@@ -579,10 +585,10 @@ namespace CalleLix.Controls
 
             // Inputs are in 0.1 mm, so value / 254 * 2400 gives 2400ths of an inch. Example: 930
             // gives 8787.4, sent as 8787. Horizontal uses 1800ths: 134 gives 949.6, sent as 950.
-            short TOF = (short)(Math.Round((integerInputTOF.Value / 254.0) * 2400.0));
-            short Present = (short)(Math.Round((integerInputTear.Value / 254.0) * 2400.0));
-            short Cutter = (short)(Math.Round((integerInputCut.Value / 254.0) * 2400.0));
-            short Horizontal = (short)(Math.Round((integerInputHorizontal.Value / 254.0) * 1800.0));
+            ushort TOF = (ushort)(Math.Round((integerInputTOF.Value / 254.0) * 2400.0));
+            ushort Present = (ushort)(Math.Round((integerInputTear.Value / 254.0) * 2400.0));
+            ushort Cutter = (ushort)(Math.Round((integerInputCut.Value / 254.0) * 2400.0));
+            ushort Horizontal = (ushort)(Math.Round((integerInputHorizontal.Value / 254.0) * 1800.0));
 
             _trace.LogMsg($"2400dpi Offsets Sent to printer TOF: {TOF} Present: {Present} Cut: {Cutter} Horizontal: {Horizontal}");
 
@@ -721,6 +727,9 @@ namespace CalleLix.Controls
             _trace.LogMsg("Checking for errors");
             if (_noStatus || _cutModeNotUpdated || _offsetsNotUpdated || _outputModeNotUpdated || _sensorModeNotUpdated || _externalFeedModeNotUpdated || _labelQtyNotUpdated)
             {
+                // The reload below puts back what the printer holds without sending it again.
+                bool startup = _startup;
+                _startup = true;
                 if (_noStatus)
                 {
                     MessageBox.Show(_myString.Get("NoStatus"));
@@ -730,6 +739,7 @@ namespace CalleLix.Controls
                     FormMessageBox MsgBox = new FormMessageBox(_myString.Get("ErrorSettingOutputMode"), _myString.Get("Error"),
                         _myString.Get("OK"), DialogResult.OK);
                     MsgBox.ShowDialog();
+                    MsgBox.Dispose();
                     UpdateUI();
                     CutterEnabled(switchButtonEnableCutter.Value);
                 }
@@ -738,6 +748,7 @@ namespace CalleLix.Controls
                     FormMessageBox MsgBox = new FormMessageBox(_myString.Get("ErrorSettingOffsets"), _myString.Get("Error"),
                         _myString.Get("OK"), DialogResult.OK);
                     MsgBox.ShowDialog();
+                    MsgBox.Dispose();
                     UpdateUI();
                     CutterEnabled(switchButtonEnableCutter.Value);
                 }
@@ -746,6 +757,7 @@ namespace CalleLix.Controls
                     FormMessageBox MsgBox = new FormMessageBox(_myString.Get("ErrorSettingPaperType"), _myString.Get("Error"),
                         _myString.Get("OK"), DialogResult.OK);
                     MsgBox.ShowDialog();
+                    MsgBox.Dispose();
                     UpdateUI();
                     CutterEnabled(switchButtonEnableCutter.Value);
                 }
@@ -754,6 +766,7 @@ namespace CalleLix.Controls
                     FormMessageBox MsgBox = new FormMessageBox(_myString.Get("ErrorSettingExternalFeedMode"), _myString.Get("Error"),
                         _myString.Get("OK"), DialogResult.OK);
                     MsgBox.ShowDialog();
+                    MsgBox.Dispose();
                     UpdateUI();
                     CutterEnabled(switchButtonEnableCutter.Value);
                 }
@@ -762,9 +775,11 @@ namespace CalleLix.Controls
                     var MsgBox = new FormMessageBox(_myString.Get("ErrorSettingLabelQty"), _myString.Get("Error"),
                         _myString.Get("OK"), DialogResult.OK);
                     MsgBox.ShowDialog();
+                    MsgBox.Dispose();
                     UpdateUI();
                     CutterEnabled(switchButtonEnableCutter.Value);
                 }
+                _startup = startup;
             }
         }
 
@@ -1183,7 +1198,8 @@ namespace CalleLix.Controls
 
         /// <summary>
         /// _startup stays true for the whole async reload, so value changes made by UpdateUI send
-        /// nothing. It is cleared only after the await completes.
+        /// nothing; only the zero-offsets fix lifts it for its own writes. It is cleared after the
+        /// await completes.
         /// </summary>
         private async void OffsetsControl_VisibleChanged(object sender, EventArgs e)
             {
@@ -1340,7 +1356,8 @@ namespace CalleLix.Controls
 
         /// <summary>
         /// A failed send leaves the panel unchanged. On success, _restoreDefaults makes the reload
-        /// fetch fresh status, and it is cleared once the reload ends.
+        /// fetch fresh status, and it is cleared once the reload ends. The reload runs with
+        /// _startup set, as on becoming visible, so it sends nothing.
         /// </summary>
         private async void buttonXRestoreFactoryDefaults_Click(object sender, EventArgs e)
             {
@@ -1351,7 +1368,9 @@ namespace CalleLix.Controls
                 }
             _restoreDefaults = true;
             Cursor = Cursors.WaitCursor;
+            _startup = true;
             await UpdatingOffsetsAsync();
+            _startup = false;
             Cursor = Cursors.Default;
             _restoreDefaults = false;
             }
@@ -1476,7 +1495,7 @@ namespace CalleLix.Controls
             this.integerInputTOF.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
             this.integerInputTOF.ForeColor = System.Drawing.Color.Black;
             this.integerInputTOF.Location = new System.Drawing.Point(459, 12);
-            this.integerInputTOF.MaxValue = 10000;
+            this.integerInputTOF.MaxValue = 6935;
             this.integerInputTOF.MinValue = 0;
             this.integerInputTOF.Name = "integerInputTOF";
             this.integerInputTOF.ShowUpDown = true;
@@ -1491,7 +1510,7 @@ namespace CalleLix.Controls
             this.integerInputTear.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
             this.integerInputTear.ForeColor = System.Drawing.Color.Black;
             this.integerInputTear.Location = new System.Drawing.Point(459, 51);
-            this.integerInputTear.MaxValue = 20000;
+            this.integerInputTear.MaxValue = 6935;
             this.integerInputTear.MinValue = 0;
             this.integerInputTear.Name = "integerInputTear";
             this.integerInputTear.ShowUpDown = true;
@@ -1506,7 +1525,7 @@ namespace CalleLix.Controls
             this.integerInputCut.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
             this.integerInputCut.ForeColor = System.Drawing.Color.Black;
             this.integerInputCut.Location = new System.Drawing.Point(459, 90);
-            this.integerInputCut.MaxValue = 20000;
+            this.integerInputCut.MaxValue = 6935;
             this.integerInputCut.MinValue = 0;
             this.integerInputCut.Name = "integerInputCut";
             this.integerInputCut.ShowUpDown = true;
@@ -1521,7 +1540,7 @@ namespace CalleLix.Controls
             this.integerInputHorizontal.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
             this.integerInputHorizontal.ForeColor = System.Drawing.Color.Black;
             this.integerInputHorizontal.Location = new System.Drawing.Point(459, 129);
-            this.integerInputHorizontal.MaxValue = 10000;
+            this.integerInputHorizontal.MaxValue = 9247;
             this.integerInputHorizontal.MinValue = 0;
             this.integerInputHorizontal.Name = "integerInputHorizontal";
             this.integerInputHorizontal.ShowUpDown = true;
@@ -1894,7 +1913,7 @@ namespace CalleLix.Controls
             this.integerInputLabelQty.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.integerInputLabelQty.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
             this.integerInputLabelQty.Location = new System.Drawing.Point(397, 12);
-            this.integerInputLabelQty.MaxValue = 2500;
+            this.integerInputLabelQty.MaxValue = 255;
             this.integerInputLabelQty.MinValue = 1;
             this.integerInputLabelQty.Name = "integerInputLabelQty";
             this.integerInputLabelQty.ShowUpDown = true;
