@@ -116,7 +116,7 @@ public class UpdaterTests : IDisposable
         // Holds the header as the helper would while still writing it, from the moment it appears.
         Task holder = Task.Run(() =>
         {
-            for (var clock = Stopwatch.StartNew(); clock.ElapsedMilliseconds < 20000; Thread.Sleep(1))
+            for (var clock = Stopwatch.StartNew(); clock.ElapsedMilliseconds < 20000;)
             {
                 try
                 {
