@@ -351,6 +351,9 @@ namespace SWFWUpdater
 						}
 					}
 				}
+				// A helper that never answered is stopped, so none are left hanging.
+				else if (!process.HasExited)
+					process.Kill();
 			}
 			catch (Exception ex)
 			{
