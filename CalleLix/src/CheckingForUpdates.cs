@@ -9,7 +9,7 @@ namespace CalleLix
         private readonly StringHandlerST _myString;
 
         public bool checkForUpdates;
-        // global access to whether or not to check for updates
+        // whether the update check succeeded
 
         private PrinterType _printerType;
 
