@@ -299,10 +299,10 @@ namespace CalleLix.Controls
                         //  the values we send are always sbyte. e.g. -12  0xFF  -2  0xFE   1 0x01  2 0x02
                         //  However back in the status messages it is ffset -1 so we need to convert the offsets to be double byte values e.g. -1 .. 1 = -2 .. 1
                         //  but only for negative values -12 .. 12 = -13 .. 13
-                        sbyte TofOffset = _lxX000.TorlafenStatus.UserTOFOffset < 0 ? (sbyte)(_lxX000.TorlafenStatus.UserTOFOffset + 1) : (sbyte)_lxX000.TorlafenStatus.UserTOFOffset;
-                        sbyte PresentOffset = _lxX000.TorlafenStatus.UserPresentOffset < 0 ? (sbyte)(_lxX000.TorlafenStatus.UserPresentOffset + 1) : (sbyte)_lxX000.TorlafenStatus.UserPresentOffset;
-                        sbyte CutterOffset = _lxX000.TorlafenStatus.UserCutterOffset < 0 ? (sbyte)(_lxX000.TorlafenStatus.UserCutterOffset + 1) : (sbyte)_lxX000.TorlafenStatus.UserCutterOffset;
-                        sbyte Horizontal = _lxX000.TorlafenStatus.UserHorizontalOffset < 0 ? (sbyte)(_lxX000.TorlafenStatus.UserHorizontalOffset + 1) : (sbyte)_lxX000.TorlafenStatus.UserHorizontalOffset;
+                        sbyte TofOffset = _lxX000.TorlafenStatus.UserTOFOffset < 0 ? (sbyte)(_lxX000.TorlafenStatus.UserTOFOffset + 1) : _lxX000.TorlafenStatus.UserTOFOffset;
+                        sbyte PresentOffset = _lxX000.TorlafenStatus.UserPresentOffset < 0 ? (sbyte)(_lxX000.TorlafenStatus.UserPresentOffset + 1) : _lxX000.TorlafenStatus.UserPresentOffset;
+                        sbyte CutterOffset = _lxX000.TorlafenStatus.UserCutterOffset < 0 ? (sbyte)(_lxX000.TorlafenStatus.UserCutterOffset + 1) : _lxX000.TorlafenStatus.UserCutterOffset;
+                        sbyte Horizontal = _lxX000.TorlafenStatus.UserHorizontalOffset < 0 ? (sbyte)(_lxX000.TorlafenStatus.UserHorizontalOffset + 1) : _lxX000.TorlafenStatus.UserHorizontalOffset;
 
                         // Worked example: a status offset of -7 becomes -6 above, then -6 / 300 *
                         // 254 = -5.08, shown as -5. A status of 126 stays 126 and shows as 106.68,
@@ -352,7 +352,7 @@ namespace CalleLix.Controls
                     integerInputLabelQty.Visible = false;
                     }
 
-                switchButtonExternalStock.Value = _lxX000.TorlafenStatus.MediaType == (byte)1 ? true : false;
+                switchButtonExternalStock.Value = _lxX000.TorlafenStatus.MediaType == 1 ? true : false;
 
                 // The quantity input has a minimum of 1, so a count of 0 or 1 is shown as 1.
                 if(_lxX000.TorlafenStatus.PresentCount <= 1)
@@ -1175,7 +1175,7 @@ namespace CalleLix.Controls
                 _updatePrintModeCommand[3] = _lxX000.TorlafenStatus.TofSensorMode;
                 // Byte 4 carries the label count only for cut after quantity; every other mode
                 // sends 1.
-                _updatePrintModeCommand[4] = (byte)(checkBoxXCutAfter.Checked ? (byte)integerInputLabelQty.Value : 1);
+                _updatePrintModeCommand[4] = (byte)(checkBoxXCutAfter.Checked ? integerInputLabelQty.Value : 1);
                 _updatePrintModeCommand[5] = (byte)(switchButtonEnableCutter.Value ? 0x80 + (PMode & 0x7F) : (PMode & 0x7F));
                 _updatePrintModeCommand[6] = _lxX000.TorlafenStatus.MediaType;
                 _lxX000.CommandToPrinter(_updatePrintModeCommand);
