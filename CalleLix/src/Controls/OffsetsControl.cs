@@ -817,7 +817,7 @@ namespace CalleLix.Controls
                 Cursor = Cursors.WaitCursor;
                 _trace.LogMsg("Reflective Mode");
                 _updatePrintModeCommand[2] = 0x0F;
-                _updatePrintModeCommand[3] = 0x01;
+                _updatePrintModeCommand[3] = (byte)SensorMode.Reflective;
                 _updatePrintModeCommand[4] = 0x00;
                 _updatePrintModeCommand[5] = _lxX000.TorlafenStatus.PresentMode;
                 _updatePrintModeCommand[6] = _lxX000.TorlafenStatus.MediaType;
@@ -837,7 +837,7 @@ namespace CalleLix.Controls
                 Cursor = Cursors.WaitCursor;
                 _trace.LogMsg("DieCut Mode");
                 _updatePrintModeCommand[2] = 0x0F;
-                _updatePrintModeCommand[3] = 0x00;
+                _updatePrintModeCommand[3] = (byte)SensorMode.DieCut;
                 _updatePrintModeCommand[4] = 0x00;
                 _updatePrintModeCommand[5] = _lxX000.TorlafenStatus.PresentMode;
                 _updatePrintModeCommand[6] = _lxX000.TorlafenStatus.MediaType;
@@ -857,7 +857,7 @@ namespace CalleLix.Controls
                 Cursor = Cursors.WaitCursor;
                 _trace.LogMsg("Continuous Mode");
                 _updatePrintModeCommand[2] = 0x0F;
-                _updatePrintModeCommand[3] = 0x02;
+                _updatePrintModeCommand[3] = (byte)SensorMode.Continuous;
                 _updatePrintModeCommand[4] = 0x00;
                 _updatePrintModeCommand[5] = _lxX000.TorlafenStatus.PresentMode;
                 _updatePrintModeCommand[6] = _lxX000.TorlafenStatus.MediaType;
@@ -1159,17 +1159,17 @@ namespace CalleLix.Controls
                 // The first checked box in this order decides the mode. With the cutter on only
                 // the cut boxes are enabled; with it off only the present boxes are.
                 if (checkBoxXCutNoActivity.Checked)
-                    PMode = 0x01;
+                    PMode = (byte)PresentMode.PresentCutAfterNoActivity;
                 else if (checkBoxXCutAfter.Checked)
-                    PMode = 0x40;
+                    PMode = (byte)PresentMode.CutNumLabels;
                 else if (checkBoxXCutEvery.Checked)
-                    PMode = 0x02;
+                    PMode = (byte)PresentMode.PresentCutEvery;
                 else if (checkBoxXCutAfterButton.Checked)
-                    PMode = 0x10;
+                    PMode = (byte)PresentMode.CutAfterButton;
                 else if (checkBoxXNoPresent.Checked)
-                    PMode = 0x00;
+                    PMode = (byte)PresentMode.DoNotPresent;
                 else if (checkBoxXPresentNoActivity.Checked)
-                    PMode = 0x01;
+                    PMode = (byte)PresentMode.PresentCutAfterNoActivity;
 
                 _updatePrintModeCommand[2] = 0x0F;
                 _updatePrintModeCommand[3] = _lxX000.TorlafenStatus.TofSensorMode;
