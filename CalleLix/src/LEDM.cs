@@ -996,8 +996,8 @@ namespace CalleLix
                     // Example: a black value of 1000000 gives 100 - 1e6 / 3.5e6 * 100 = 71.43. A
                     // highest colour value of 500000 gives 100 - 500000 / 1.5e6 * 100 = 66.67. The
                     // largest table values equal the maxima, so both results stay within 0 to 100.
-                    blackPercent = 100.00 - ((double)((double)printHeadStatus.BlackMilligrams / MaxPrintHeadBlackCount) * 100.00);
-                    colorPercent = 100.00 - ((double)((double)highestColorMilligrams / MaxPrintHeadColorCount) * 100.00);
+                    blackPercent = 100.00 - (((double)printHeadStatus.BlackMilligrams / MaxPrintHeadBlackCount) * 100.00);
+                    colorPercent = 100.00 - ((highestColorMilligrams / MaxPrintHeadColorCount) * 100.00);
 
                     // use the highest number of dots that have been printed to calculate the percentage remaining for the printhead
                     blackPercent = blackPercent < colorPercent ? blackPercent : colorPercent;
