@@ -151,18 +151,14 @@ namespace CalleLix
 
         public bool SendFile(string filename)
         {
-            bool fSuccess = false;
             // Files, commands and cleaning requests always go through _swFwClient, even when
             // _httpClient is set.
-            fSuccess = _swFwClient.PutPost(filename);
-            return fSuccess;
+            return _swFwClient.PutPost(filename);
         }
 
         public bool SendCommand(string command)
         {
-            bool fSuccess = false;
-            fSuccess = _swFwClient.PutCommand(command);
-            return fSuccess;
+            return _swFwClient.PutCommand(command);
         }
 
         public string IP_Address
