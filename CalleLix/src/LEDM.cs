@@ -297,10 +297,10 @@ namespace CalleLix
                 {
                     try
                     {
-                        XDocument m_xDoc = _xDocProductLogs;
-                        if (m_xDoc.Root != null)
+                        XDocument xDoc = _xDocProductLogs;
+                        if (xDoc.Root != null)
                         {
-                            var eventLogs = m_xDoc.Root.Elements(pldyn + "EventLog").Elements(pldyn + "Event");
+                            var eventLogs = xDoc.Root.Elements(pldyn + "EventLog").Elements(pldyn + "Event");
                             foreach (var eventLog in eventLogs)
                             {
                                 // A missing or non-numeric SequenceNumber throws. The next pass
@@ -351,10 +351,10 @@ namespace CalleLix
 
                     try
                     {
-                        XDocument m_xDoc = _xDocProductLogs;
-                        if (m_xDoc.Root != null)
+                        XDocument xDoc = _xDocProductLogs;
+                        if (xDoc.Root != null)
                         {
-                            var eventLogs = m_xDoc.Root.Elements(pldyn + "EventLog").Elements(pldyn + "Event");
+                            var eventLogs = xDoc.Root.Elements(pldyn + "EventLog").Elements(pldyn + "Event");
                             foreach (var eventLog in eventLogs)
                             {
                                 // Either code counts as a failure only when its detail text is
