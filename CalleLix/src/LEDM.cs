@@ -474,16 +474,16 @@ namespace CalleLix
                             // select element with Name = "Internal Wired 10/100/1000"
                             // get its isConnected element
 
-                            var i = xDoc.Root
+                            var hardwareConfigs = xDoc.Root
                                 .Elements(io + "Adapter")
                                 .Elements(io + "HardwareConfig");
 
                             // The adapter name must match exactly. With no match, First throws and
                             // the result is "not connected". If several adapters share the name,
                             // the first IsConnected element decides.
-                            var test = i.Where(e => (string)e.Element(dd + "Name") == adapterName);
+                            var namedConfigs = hardwareConfigs.Where(e => (string)e.Element(dd + "Name") == adapterName);
 
-                            isConnected = test.Elements(dd + "IsConnected").First().Value == "true";
+                            isConnected = namedConfigs.Elements(dd + "IsConnected").First().Value == "true";
                         }
                     }
                 }
