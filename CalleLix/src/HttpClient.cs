@@ -138,8 +138,8 @@ namespace CalleLix
             get
             {
                 string status = "";
-                System.Collections.Generic.IEnumerable<XElement> plx = _xDocProductStatus.Descendants();
-                foreach (XElement el in plx)
+                System.Collections.Generic.IEnumerable<XElement> descendants = _xDocProductStatus.Descendants();
+                foreach (XElement el in descendants)
                 {
                     if (el.Name == psdyn + "Status")
                     {
@@ -198,19 +198,19 @@ namespace CalleLix
 
             try
             {
-                System.Collections.Generic.IEnumerable<XElement> iex = _xDocConsumableConfig.Root.Elements(ccdyn + "ConsumableInfo");
+                System.Collections.Generic.IEnumerable<XElement> consumables = _xDocConsumableConfig.Root.Elements(ccdyn + "ConsumableInfo");
 
-                System.Collections.Generic.IEnumerable<XElement> iex2 = from el in iex
+                System.Collections.Generic.IEnumerable<XElement> colorCartridge = from el in consumables
                                                                         where (String)el.Element(dd + "ConsumableLabelCode") == inkName
                                                                          select el;
 
-                XElement ex = iex2.Elements(dd + "ConsumableLifeState").First();
+                XElement lifeState = colorCartridge.Elements(dd + "ConsumableLifeState").First();
                 // The brand is assigned before the level is parsed, so it survives a bad level
                 // value.
-                brand = ex.Element(dd + "Brand").Value;
+                brand = lifeState.Element(dd + "Brand").Value;
 
-                XElement ex2 = iex2.Elements(dd + "ConsumablePercentageLevelRemaining").First();
-                level = Int32.Parse(ex2.Value);
+                XElement levelRemaining = colorCartridge.Elements(dd + "ConsumablePercentageLevelRemaining").First();
+                level = Int32.Parse(levelRemaining.Value);
             }
             catch{}
 
