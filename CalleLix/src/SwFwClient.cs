@@ -418,9 +418,9 @@ namespace CalleLix
 
                     if (status)
                     {
-                        using (var tw = new StreamReader(_returnHeader))
+                        using (var sr = new StreamReader(_returnHeader))
                         {
-                            _response = tw.ReadLine();
+                            _response = sr.ReadLine();
 
                             // Only the first line of the header is checked, and any line
                             // containing "OK" counts as success.
