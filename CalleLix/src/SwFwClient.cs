@@ -181,25 +181,25 @@ namespace CalleLix
                     // than an error.
                     string input = sr.ReadLine() + sr.ReadLine() + sr.ReadLine();
 
-                    string ext = Path.GetExtension(filename);
-                    if (ext != null)
+                    string extension = Path.GetExtension(filename);
+                    if (extension != null)
                     {
-                        string file = ext.ToLower();
+                        string ext = extension.ToLower();
 
-                        if (string.IsNullOrEmpty(file))
+                        if (string.IsNullOrEmpty(ext))
                         {
-                            file = "";
+                            ext = "";
                         }
 
-                        if (file == ".xml" && input.Contains(@"ProductStatusDyn"))
+                        if (ext == ".xml" && input.Contains(@"ProductStatusDyn"))
                         {
                             location = @"/DevMgmt/ProductStatusDyn.xml";
                         }
-                        else if (file == ".xml" && input.Contains(@"ConsumableConfigDyn"))
+                        else if (ext == ".xml" && input.Contains(@"ConsumableConfigDyn"))
                         {
                             location = @"/DevMgmt/ConsumableConfigDyn.xml";
                         }
-                        else if (file != ".xml" && !input.Contains(@"ProductConfigDyn"))
+                        else if (ext != ".xml" && !input.Contains(@"ProductConfigDyn"))
                         {
                             var fi = new FileInfo(filename);
                             // Non-XML files larger than 255 bytes are posted as firmware. Smaller
@@ -213,8 +213,8 @@ namespace CalleLix
                             // dropped before rewinding to the start.
                             sr.DiscardBufferedData();
                             sr.BaseStream.Seek(0, SeekOrigin.Begin);
-                            string str = sr.ReadToEnd();
-                            return PutCommand(str);
+                            string cmd = sr.ReadToEnd();
+                            return PutCommand(cmd);
                         }
                     }
 
