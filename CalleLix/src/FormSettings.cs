@@ -471,13 +471,13 @@ namespace CalleLix
             return true;
         }
 
-        private bool SetNoActivityTimeout(double tenthsOfSecond)
+        private bool SetNoActivityTimeout(double seconds)
         {
-            _trace.LogMsg("Setting no activity timeout to: " + tenthsOfSecond);
+            _trace.LogMsg("Setting no activity timeout to: " + seconds);
             // The input holds seconds with one decimal; multiplying by 10 gives the byte the
             // printer takes, so 2.5 becomes 25. The input's range of 0.1 to 25.5 keeps the result
             // between 1 and 255, which fits the byte cast without wrapping.
-            var value = (int)(tenthsOfSecond * 10);
+            var value = (int)(seconds * 10);
 
             _updateValueCommand[3] = 0x0A;
             _updateValueCommand[4] = 0x01;
