@@ -494,7 +494,6 @@ namespace CalleLix
         private void switchButton1_ValueChanged(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
-            var status = _lxX000.TorlafenStatus;
 
             // The sensor and present modes are copied from the last status, so the command resends
             // them unchanged and only byte 6, the external stock flag, changes.
