@@ -429,7 +429,6 @@ namespace CalleLix.Controls
             do
             {
                 fSuccess = _lxX000.GetStatusWithRetry(_lxX000.PrinterName);
-                string status = _lxX000.PrinterStatusFormatted;
                 if (!fSuccess ||
                     (!_lxX000.CurrentHpErrorList.Contains(HpError.Calibrating) &&
                      !_lxX000.CurrentTorlafenErrorList.Contains(TorlafenError.PaperOut)))
