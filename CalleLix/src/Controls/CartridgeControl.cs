@@ -361,8 +361,8 @@ namespace CalleLix.Controls
                     }
                     _initialLaunch = false;
                     UpdateInitialUI();
-                    AlignmentComplete(); // This tells main form to status update and also change the
-                    // main buttons back to standard blue colors
+                    AlignmentComplete(); // This tells main form to show the Status tab and resume
+                    // status updates
                     break;
                 }
             }
@@ -523,8 +523,8 @@ namespace CalleLix.Controls
                 {
                     UpdateInitialUI();
 
-                    // This tells main form to status update and also change the
-                    // main buttons back to standard blue colors
+                    // This tells main form to show the Status tab and resume
+                    // status updates
                     CartridgeChanged();
                     break;
                 }
