@@ -223,8 +223,7 @@ namespace SWFWUpdater
 
 			if (MyFile.Delete(returnedFile))
 			{
-				var retVal = PerformOp("GET", "/DevMgmt/" + xmlFile, returnedFile);
-				if (retVal)
+				if (PerformOp("GET", "/DevMgmt/" + xmlFile, returnedFile))
 				{
 					var sw = new Stopwatch();
 					sw.Start();
@@ -311,7 +310,7 @@ namespace SWFWUpdater
 				process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 				process.StartInfo.UseShellExecute = true;
 
-				var b = process.Start();
+				process.Start();
 				sw.Start();
 
 				while (sw.ElapsedMilliseconds < Properties.Settings.Default.NetworkStatusTimeout *1000)
