@@ -196,10 +196,10 @@ namespace SWFWUpdater
 			{
 				// Lookups must use the template's namespaces; a name without a namespace would not
 				// match.
-				var root = doc.Root.Element(Prdcfgdyn2 + "ProductSettings");
-				if (root != null)
+				var productSettings = doc.Root.Element(Prdcfgdyn2 + "ProductSettings");
+				if (productSettings != null)
 				{
-					var textElement = root.Element(Dd + "TorlafenStatus");
+					var textElement = productSettings.Element(Dd + "TorlafenStatus");
 					if (textElement != null)
 						textElement.Value = command;
 				}
