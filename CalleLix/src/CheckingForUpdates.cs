@@ -8,7 +8,7 @@ namespace CalleLix
     {
         private readonly StringHandlerST _myString;
 
-        public bool checkForUpdates;
+        public bool checkSucceeded;
         // whether the update check succeeded
 
         private PrinterType _printerType;
@@ -54,7 +54,7 @@ namespace CalleLix
                 bool foundUpdate; // local flag tracking whether an update is available
                 // Shadows the field of the same name, which is set through this below.
                 bool updateRejected;
-                this.checkForUpdates =
+                this.checkSucceeded =
                     Updates.CheckUpdates(shuttingDown, out foundUpdate, out updateRejected, this, false, _printerType);
                 this.updateAvailable = foundUpdate;
                 this.updateRejected = updateRejected;

@@ -1383,7 +1383,7 @@ namespace CalleLix
                     }
 
 
-                    if (check.checkForUpdates)
+                    if (check.checkSucceeded)
                     {
                         _appSettings.LastUpdateCheck = DateTime.Now;
                         _appSettings.Save();
